@@ -309,7 +309,7 @@ namespace Hand.Fendevio.MynumberAdminTool {
 					if (osVersion == Utility.OSType.WinVista) {
 						SizeName = "既定のスケール";
 						SizeName1 = "大きなスケール";
-					} else if (osVersion == Utility.OSType.Win7_32 | osVersion == Utility.OSType.Win7_64) {
+					} else if (osVersion == Utility.OSType.Win7) {
 						SizeName = "小-100%";
 						SizeName1 = "中-125%";
 
@@ -415,17 +415,17 @@ namespace Hand.Fendevio.MynumberAdminTool {
 
 			try {
 				//共通DLL
-				if (FendevioCommon2.VersionClass.GetVersion() != "3.0.8.0") {
+				if (FendevioCommon2.VersionClass.GetVersion() != Program.COMMON_VER) {
 					errorDLLName += "FendevioCommon2.dll , ";
 				}
 
 				//暗号製品
-				if (FendevioCipher.VersionClass.GetVersion() != "1.0.7.0") {
+				if (FendevioCipher.VersionClass.GetVersion() != Program.CIPHER_VER) {
 					errorDLLName += "FendevioCipher.dll , ";
 				}
 
 				//CSVログ
-				if (FendevioLog.VersionClass.GetVersion() != "2.0.0.0") {
+				if (FendevioLog.VersionClass.GetVersion() != Program.LOG_VER) {
 					errorDLLName += "FendevioLogCSV.dll , ";
 				}
 
@@ -492,8 +492,8 @@ namespace Hand.Fendevio.MynumberAdminTool {
 					fileName.Add(item.FileName);
 				}
 
-				// The relative path resolves against the current directory, not the startup path.
-				foreach (string file in Directory.GetFiles(@".\Update")) {
+				// The download form leaves the files in the Update folder beside the executable.
+				foreach (string file in Directory.GetFiles(Path.Combine(Application.StartupPath, "Update"))) {
 					if (fileName.IndexOf(Path.GetFileName(file)) != -1) {
 						updateFileName += Path.GetFileName(file) + "|";
 					}
@@ -759,9 +759,9 @@ namespace Hand.Fendevio.MynumberAdminTool {
 		/// </summary>
 		private void btnSystem_Click(object sender, EventArgs e) {
 			StringBuilder buf = new StringBuilder();
-			buf.Append("MynumberMgmtTool.exe,3.3.2").Append(Environment.NewLine);
-			buf.Append("DenshiMaster.dll,").Append(this.DenshiMasterDLLVersion).Append(Environment.NewLine);
-			buf.Append("FendevioCommon.dll,").Append(FormVersionInfo.FendevioCommonDLLVersion).Append(Environment.NewLine);
+			buf.Append(Program.EXE + ",").Append(Program.VERSION).Append(Environment.NewLine);
+			buf.Append("DenshiMaster2.dll,").Append(this.DenshiMasterDLLVersion).Append(Environment.NewLine);
+			buf.Append("FendevioCommon2.dll,").Append(FormVersionInfo.FendevioCommonDLLVersion).Append(Environment.NewLine);
 			buf.Append("FendevioCipher.dll,").Append(FormVersionInfo.FendevioCipherDLLVersion).Append(Environment.NewLine);
 			buf.Append("FendevioLogCSV.dll,").Append(FormVersionInfo.FendevioLogCSVDLLVersion).Append(Environment.NewLine);
 
@@ -1461,8 +1461,8 @@ namespace Hand.Fendevio.MynumberAdminTool {
 			this.messageSetting3.CheckBoxText = "";
 			this.messageSetting3.IconType = Hand.Fendevio.FendevioCommon2.MessageIconType.Warning;
 			this.messageSetting3.ID = "N02";
-			this.messageSetting3.MessageDetail = "魔法陣の推奨仕様は以下の通りです。\r\n\r\n・96DPI(<0>)の場合、800×600以上\r\n・120DPI(<1>)の場" +
-    "合、1024×768以上\r\n\r\nこの範囲外の設定では画面表示がおかしくなったり、ボタンがモニターからはみ出して押せなかったり" +
+			this.messageSetting3.MessageDetail = "魔法陣の推奨仕様は以下の通りです。\r\n\r\n・96DPI(<0>)の場合、1024×768以上\r\n・120DPI(<1>)の場" +
+    "合、1280×960以上\r\n\r\nこの範囲外の設定では画面表示がおかしくなったり、ボタンがモニターからはみ出して押せなかったり" +
     "する可能性もあります。\r\nできるだけ推奨設定の範囲内に設定を変更して下さい。";
 			this.messageSetting3.MessageMain = "現在の画面の解像度、フォントサイズ(DPI)の設定は魔法陣の推奨するものではありません\r\nこのまま起動しますか" +
     "？";

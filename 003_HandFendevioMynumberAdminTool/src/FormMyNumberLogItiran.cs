@@ -50,6 +50,7 @@ namespace Hand.Fendevio.MynumberAdminTool
         public FormMyNumberLogItiran(DateTime st_, DateTime et_, string JigyosyaName_, string UserName_, bool ToolTipShow_)
         {
             InitializeComponent();
+            IsToolTipShow = ToolTipShow_;
             camelUserControl_Itiran = new UserControl_Itiran(st_, et_, JigyosyaName_, UserName_, ToolTipShow_);
             camelUserControl_Itiran.DoubleClickRow += new UserControl_Itiran.Event_DoubleClickRow(camelUserControl_Itiran_DoubleClickRow);
             camelUserControl_Itiran.BeforeRowActivate += new UserControl_Itiran.Event_BeforeRowActivate(camelUserControl_Itiran_BeforeRowActivate);
@@ -279,8 +280,19 @@ namespace Hand.Fendevio.MynumberAdminTool
         public FormMyNumberLogItiran(DateTime st_, DateTime et_, string JigyosyaName_, string UserName_, bool ToolTipShow_, TimeSpan ts_)
         {
             InitializeComponent();
+            IsToolTipShow = ToolTipShow_;
             camelUserControl_Itiran = new UserControl_Itiran(st_, et_, JigyosyaName_, UserName_, ToolTipShow_, ts_);
             camelUserControl_Itiran.DoubleClickRow += new UserControl_Itiran.Event_DoubleClickRow(camelUserControl_Itiran_DoubleClickRow);
+            camelUserControl_Itiran.BeforeRowActivate += new UserControl_Itiran.Event_BeforeRowActivate(camelUserControl_Itiran_BeforeRowActivate);
+            camelUserControl_Itiran.ultraGrid1.PreviewKeyDown += new PreviewKeyDownEventHandler(this.ultraGrid1_PreviewKeyDown);
+            camelUserControl_Itiran.btnAfter.PreviewKeyDown += new PreviewKeyDownEventHandler(this.onPreviewKeyDown);
+            camelUserControl_Itiran.btnBefore.PreviewKeyDown += new PreviewKeyDownEventHandler(this.onPreviewKeyDown);
+            this.buttonHelp.Click += new EventHandler(buttonHelp_Click);
+            this.btnShowSet.PreviewKeyDown += new PreviewKeyDownEventHandler(this.onPreviewKeyDown);
+            this.buttonHelp.PreviewKeyDown += new PreviewKeyDownEventHandler(this.onPreviewKeyDown);
+            this.buttonCancel.PreviewKeyDown += new PreviewKeyDownEventHandler(this.onPreviewKeyDown);
+            this.buttonBack.PreviewKeyDown += new PreviewKeyDownEventHandler(this.onPreviewKeyDown);
+            this.buttonBefore.PreviewKeyDown += new PreviewKeyDownEventHandler(this.onPreviewKeyDown);
 
             //コントロールの配置
             camelUserControl_Itiran.Parent = this.panel2;
@@ -328,6 +340,7 @@ namespace Hand.Fendevio.MynumberAdminTool
         {
             //検索結果一覧にデータを設定（引数のフラグにより前ボタン無効化の有無を設定）
             camelUserControl_Itiran.ShowPage(1, true);
+            FirstSetting();
         }
 
         private void btnShowSet_Click(object sender, EventArgs e)

@@ -1041,7 +1041,7 @@ namespace Hand.Fendevio.MynumberAdminTool
         /// </summary>
         private void buttonHelp_Click(object sender, EventArgs e)
         {
-            MgmtHelp.HelpMain(this.Name, FormBase.HELP_INDEX);
+            MgmtHelp.HelpMain(this.Name, this.HELP_INDEX);
         }
 
         /// <summary>

@@ -354,7 +354,7 @@ namespace Hand.Fendevio.MynumberAdminTool
         /// <summary>ファイル名から注意喚起文字列を削除する</summary>
         /// <param name="hojinName_">調査対象ファイル</param> 
         /// <returns>【他のユーザーが使用中です】、【現在開いているデータです】を削除したファイル</returns>
-        public static String RemoveAttentionString(String hojinName_)
+        public static String RemoveAttentionString(this String hojinName_)
         {
             try
             {

@@ -1,0 +1,221 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using Hand.Fendevio.MynumberAdminTool;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace MynumberMgmtTool.Tests
+{
+    /// <summary>
+    /// A fresh install as program 001 leaves it: the settings folder &lt;CommonApplicationData&gt;/魔法陣 with an empty
+    /// CommonConfig.setting, MynumberConfig.setting (&lt;Setting/&gt;) and Master.xml, and the document folders. The
+    /// former settings files are put back on Dispose.
+    /// </summary>
+    public sealed class TestEnv : IDisposable
+    {
+        public string SettingDir { get; }
+        public string Home { get; }
+        public string DataDir { get; }
+        public string LogDir { get; }
+        private readonly string backup;
+
+        public TestEnv()
+        {
+            SettingDir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "魔法陣");
+            backup = Path.Combine(Path.GetTempPath(), "mgmt_backup_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(backup);
+            Directory.CreateDirectory(SettingDir);
+            foreach (string f in Directory.GetFiles(SettingDir))
+            {
+                File.Copy(f, Path.Combine(backup, Path.GetFileName(f)));
+                File.Delete(f);
+            }
+            File.WriteAllText(Path.Combine(SettingDir, "CommonConfig.setting"), "");
+            File.WriteAllText(Path.Combine(SettingDir, "MynumberConfig.setting"), "<?xml version=\"1.0\" encoding=\"utf-8\"?>\r\n<Setting />", new UTF8Encoding(false));
+            File.WriteAllText(Path.Combine(SettingDir, "Master.xml"), "");
+            // Mono caches HOME at start, so the documents stay under the real Personal folder (as 001 falls back to).
+            Home = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+            string mn = Path.Combine(Path.Combine(Home, "魔法陣"), "マイナンバーデータ");
+            DataDir = Path.Combine(mn, "データ");
+            LogDir = Path.Combine(mn, "ログ");
+            Directory.CreateDirectory(DataDir);
+            Directory.CreateDirectory(LogDir);
+            ConfigManager.GetInstance().Load();
+        }
+
+        /// <summary>Writes ConfigManager's file (CommonConfig.setting) before the form loads.</summary>
+        public void WriteCommonConfig(string xml)
+        {
+            File.WriteAllText(Path.Combine(SettingDir, "CommonConfig.setting"), xml, new UTF8Encoding(false));
+            ConfigManager.GetInstance().Load();
+        }
+
+        /// <summary>Writes MynumberConfig.setting (FendevioCipher's shared file: &lt;Setting&gt;&lt;DataDirectory/&gt;&lt;LogDirectory/&gt;).</summary>
+        public void WriteMynumberConfig(string xml)
+        {
+            File.WriteAllText(Path.Combine(SettingDir, "MynumberConfig.setting"), xml, new UTF8Encoding(false));
+        }
+
+        public string ReadCommonConfig()
+        {
+            return File.ReadAllText(Path.Combine(SettingDir, "CommonConfig.setting"));
+        }
+
+        public void Dispose()
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+            {
+                try { f.Dispose(); } catch { }
+            }
+            foreach (string f in Directory.GetFiles(SettingDir))
+            {
+                File.Delete(f);
+            }
+            foreach (string f in Directory.GetFiles(backup))
+            {
+                File.Copy(f, Path.Combine(SettingDir, Path.GetFileName(f)), true);
+            }
+            Directory.Delete(backup, true);
+            ConfigManager.GetInstance().Load();
+        }
+
+        /// <summary>new FormMenu() as Program.Main builds it, shown, with Load and Shown run.</summary>
+        public static FormMenu StartMenu(int ms = 1500)
+        {
+            FormMenu menu = new FormMenu();
+            menu.Show();
+            Pump(ms);
+            return menu;
+        }
+
+        /// <summary>Same; the answerer (already running) takes the start-up dialogs.</summary>
+        public static FormMenu StartMenu(ModalAnswerer answerer, int ms = 1500)
+        {
+            return StartMenu(ms);
+        }
+
+        public static void Pump(int ms = 300)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(ms);
+            do
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            } while (DateTime.Now < end);
+        }
+
+        public static void Click(Control c)
+        {
+            IButtonControl b = c as IButtonControl;
+            if (b != null)
+            {
+                b.PerformClick();
+                return;
+            }
+            MethodInfo m = c.GetType().GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public, null, new[] { typeof(EventArgs) }, null);
+            m.Invoke(c, new object[] { EventArgs.Empty });
+        }
+
+        public static T Find<T>(Control root, string name) where T : Control
+        {
+            if (root.Name == name && root is T) return (T)root;
+            foreach (Control c in root.Controls)
+            {
+                T r = Find<T>(c, name);
+                if (r != null) return r;
+            }
+            return null;
+        }
+
+        public static string AllText(Control root)
+        {
+            StringBuilder sb = new StringBuilder();
+            sb.Append(root.Text);
+            foreach (Control c in root.Controls)
+            {
+                sb.Append("\n").Append(AllText(c));
+            }
+            return sb.ToString();
+        }
+    }
+
+    /// <summary>
+    /// Answers modal dialogs: a WinForms timer hands each new modal form to the callback (return true = handled).
+    /// </summary>
+    public sealed class ModalAnswerer : IDisposable
+    {
+        private readonly Timer timer = new Timer();
+        private readonly Func<Form, bool> answer;
+        private readonly HashSet<Form> handled = new HashSet<Form>();
+        private bool busy;
+        public List<string> Seen { get; } = new List<string>();
+        public List<Exception> Errors { get; } = new List<Exception>();
+
+        public ModalAnswerer(Func<Form, bool> answer)
+        {
+            this.answer = answer;
+            timer.Interval = 100;
+            timer.Tick += Tick;
+            timer.Start();
+        }
+
+        private void Tick(object sender, EventArgs e)
+        {
+            if (busy) return;
+            busy = true;
+            try
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (!f.Modal || !f.Visible || handled.Contains(f)) continue;
+                    Seen.Add(TestEnv.AllText(f));
+                    try
+                    {
+                        if (answer(f)) handled.Add(f);
+                    }
+                    catch (Exception ex)
+                    {
+                        Errors.Add(ex);
+                        handled.Add(f);
+                        f.Close();
+                    }
+                }
+            }
+            finally
+            {
+                busy = false;
+            }
+        }
+
+        /// <summary>Clicks the first button whose Text contains the given text (false if none).</summary>
+        public static bool Press(Form form, string text)
+        {
+            Control b = FindButton(form, text);
+            if (b == null) return false;
+            TestEnv.Click(b);
+            return true;
+        }
+
+        private static Control FindButton(Control root, string text)
+        {
+            foreach (Control c in root.Controls)
+            {
+                if (c is IButtonControl && c.Text.Contains(text)) return c;
+                Control r = FindButton(c, text);
+                if (r != null) return r;
+            }
+            return null;
+        }
+
+        public void Dispose()
+        {
+            timer.Stop();
+            timer.Dispose();
+        }
+    }
+}
