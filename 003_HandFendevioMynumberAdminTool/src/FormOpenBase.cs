@@ -634,7 +634,7 @@ namespace Hand.Fendevio.MynumberAdminTool
                             this.ReSelectData();
                         }
 
-                        this.ultraToolbarsManager1.Tools["Open"].SharedProps.Enabled = this.userControlDataList1.SelectDatas.Count > 0;
+                        this.ultraToolbarsManager1.Tools["Open"].SharedProps.Enabled = this.userControlDataList1.SelectDatas.Count == 1;
                         this.ultraToolbarsManager1.Tools["Delete"].SharedProps.Enabled = false;
                         this.userControlDataList1.Focus();
                     }
@@ -855,7 +855,7 @@ namespace Hand.Fendevio.MynumberAdminTool
 
                     // データの再表示
                     this.userControlDataList1.CurrentDirectory = this.mynumberConfigManager.Setting.DataDirectory;
-                    this.ultraToolbarsManager1.Tools["Open"].SharedProps.Enabled = this.userControlDataList1.SelectDatas.Count > 0;
+                    this.ultraToolbarsManager1.Tools["Open"].SharedProps.Enabled = this.userControlDataList1.SelectDatas.Count == 1;
                     this.ultraToolbarsManager1.Tools["Delete"].SharedProps.Enabled = false;
                     this.userControlDataList1.Focus();
                 }

@@ -16,7 +16,8 @@ namespace Hand.Fendevio.MynumberAdminTool
         /// <summary>ヘルプPDFの指定ページを開く(page は 1 から)</summary>
         public static void Show(int page)
         {
-            string pdfPath = Path.Combine(Application.StartupPath, pdfName);
+            // インストールフォルダ(実行ファイルのあるフォルダ)
+            string pdfPath = Path.Combine(Path.GetDirectoryName(typeof(ShowHelp).Assembly.Location), pdfName);
             if (!File.Exists(pdfPath))
             {
                 MessageBox.Show("ヘルプファイルが見つかりません。\r\n\r\n" + pdfPath, "ヘルプ", MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -721,7 +721,15 @@ namespace Hand.Fendevio.MynumberAdminTool
 
         private void ultraGridDataList_AfterSelectChange( object sender, AfterSelectChangeEventArgs e )
         {
-            this.PropertySet();
+            // クリック（チェックの変更）の処理が終わってから表示する
+            if ( this.IsHandleCreated )
+            {
+                this.BeginInvoke( new MethodInvoker( this.PropertySet ) );
+            }
+            else
+            {
+                this.PropertySet();
+            }
         }
 
         private void ultraGridDataList_AfterCellUpdate( object sender, CellEventArgs e )

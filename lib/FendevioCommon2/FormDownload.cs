@@ -126,16 +126,17 @@ namespace Hand.Fendevio.FendevioCommon2
             {
                 if (item == null || string.IsNullOrEmpty(item.FileName) || item.FileName != Path.GetFileName(item.FileName)) continue;
 
+                string localPath = Path.Combine(Application.StartupPath, item.FileName);
                 string localVersion = "0";
                 if (GetVersion != null)
                 {
-                    localVersion = GetVersion(Path.Combine(Application.StartupPath, item.FileName));
+                    localVersion = GetVersion(localPath);
                     if (string.IsNullOrEmpty(localVersion)) localVersion = "0";
                 }
                 if (ParseVersion(item.Version) > ParseVersion(localVersion))
                 {
                     newPrograms.Add(item);
-                    listViewFiles.Items.Add(new ListViewItem(new string[] { item.FileName, localVersion == "0" ? "なし" : localVersion, item.Version }));
+                    listViewFiles.Items.Add(new ListViewItem(new string[] { item.FileName, File.Exists(localPath) ? localVersion : "なし", item.Version }));
                 }
             }
 

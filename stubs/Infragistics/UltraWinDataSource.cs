@@ -20,7 +20,7 @@ namespace Infragistics.Win.UltraWinDataSource
         /// <summary>セル値の変更</summary>
         internal event Action<UltraDataRow, string> CellChanged;
 
-        public UltraDataSource()
+        private UltraDataSource()
         {
             band = new UltraDataBand(this);
             rows = new UltraDataRowsCollection(this);

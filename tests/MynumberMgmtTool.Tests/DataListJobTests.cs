@@ -144,7 +144,6 @@ namespace MynumberMgmtTool.Tests
                 TestEnv.Pump(300);
                 menu.Close();
                 errors.AddRange(ans.Errors);
-                File.WriteAllText("/tmp/h6seen.txt", string.Join("\n=====\n", ans.Seen));
             }
             return errors;
         }

@@ -165,6 +165,7 @@ namespace MynumberMgmtTool.Tests
                     Later(list, () =>
                     {
                         var title = TestEnv.Find<Control>(list, "ultraLabelSettingTitle");
+                        list.FormClosing += (s, e) => titles.Add("closing");
                         TestEnv.Click(TestEnv.Find<Control>(list, "btnDetail"));
                         titles.Add(title.Text + ":" + TestEnv.AllText(TestEnv.Find<Control>(list, "panel2")).Contains("山田商事0"));
                         TestEnv.Click(TestEnv.Find<Control>(list, "buttonBack"));     // 次のログ
@@ -172,9 +173,13 @@ namespace MynumberMgmtTool.Tests
                         backEnabledAtLast = TestEnv.Find<Control>(list, "buttonBack").Enabled;
                         TestEnv.Click(TestEnv.Find<Control>(list, "buttonBefore"));   // 前のログ
                         titles.Add(title.Text + ":" + TestEnv.AllText(TestEnv.Find<Control>(list, "panel2")).Contains("山田商事0"));
-                        TestEnv.Click(TestEnv.Find<Control>(list, "buttonCancel"));   // 戻る（一覧へ）
-                        titles.Add(title.Text);
-                        TestEnv.Click(TestEnv.Find<Control>(list, "buttonCancel"));   // 閉じる
+                        TestEnv.Click(TestEnv.Find<Control>(list, "buttonCancel"));   // 戻る（一覧へ、画面は閉じない）
+                        // 画面のメッセージループに戻ってから続ける（閉じていればここは動かない）
+                        Later(list, () =>
+                        {
+                            titles.Add(title.Text);
+                            TestEnv.Click(TestEnv.Find<Control>(list, "buttonCancel"));   // 閉じる
+                        });
                     });
                     return false;
                 })))
@@ -184,7 +189,7 @@ namespace MynumberMgmtTool.Tests
                     TestEnv.Click(TestEnv.Find<Control>(menu, "btnlog"));
                     menu.Close();
                 }
-                Assert.Equal(new[] { "ログ詳細:True", "ログ詳細:True", "ログ詳細:True", "マイナンバーログ一覧" }, titles);
+                Assert.Equal(new[] { "ログ詳細:True", "ログ詳細:True", "ログ詳細:True", "マイナンバーログ一覧", "closing" }, titles);
                 Assert.False(backEnabledAtLast);
                 Assert.True(File.Exists(gridSetting));
             }
@@ -247,11 +252,15 @@ namespace MynumberMgmtTool.Tests
                     {
                         Later(f, () =>
                         {
+                            TestEnv.Find<CheckBox>(f, "ckDispAll").Checked = true;
                             TestEnv.Find<CheckBox>(f, "ckDispAll").Checked = false;
-                            TestEnv.Click(TestEnv.Find<Control>(f, "buttonNext"));    // 何も選択なし → N84
-                            TestEnv.Find<CheckBox>(f, "chklDisp1").Checked = true;   // 処理年月日・時刻
-                            TestEnv.Find<CheckBox>(f, "chklDisp15").Checked = true;  // 処理区分
-                            TestEnv.Click(TestEnv.Find<Control>(f, "buttonNext"));
+                            TestEnv.Click(TestEnv.Find<Control>(f, "buttonNext"));    // 何も選択なし → N84（画面は閉じない）
+                            Later(f, () =>
+                            {
+                                TestEnv.Find<CheckBox>(f, "chklDisp1").Checked = true;   // 処理年月日・時刻
+                                TestEnv.Find<CheckBox>(f, "chklDisp15").Checked = true;  // 処理区分
+                                TestEnv.Click(TestEnv.Find<Control>(f, "buttonNext"));
+                            });
                         });
                         return true;
                     }

@@ -144,7 +144,7 @@ namespace MynumberMgmtTool.Tests
             using (var ans = new ModalAnswerer(f => { f.Close(); return true; }))
             {
                 FormMenu menu = TestEnv.StartMenu();
-                Assert.True(File.Exists(Path.Combine(Application.StartupPath, "MynumberKanri1.pdf")));
+                Assert.True(File.Exists(Path.Combine(Path.GetDirectoryName(typeof(FormMenu).Assembly.Location), "MynumberKanri1.pdf")));
                 TestEnv.Click(TestEnv.Find<Control>(menu, "buttonHelp"));
                 TestEnv.Pump(1000);
                 Assert.Empty(ans.Errors);

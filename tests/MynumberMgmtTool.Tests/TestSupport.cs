@@ -136,6 +136,9 @@ namespace MynumberMgmtTool.Tests
         {
             StringBuilder sb = new StringBuilder();
             sb.Append(root.Text);
+            // Mono's MessageBox draws its text itself: take it from the form
+            FieldInfo msg = root.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+            if (msg != null) sb.Append("\n").Append(msg.GetValue(root));
             foreach (Control c in root.Controls)
             {
                 sb.Append("\n").Append(AllText(c));
@@ -152,7 +155,6 @@ namespace MynumberMgmtTool.Tests
         private readonly Timer timer = new Timer();
         private readonly Func<Form, bool> answer;
         private readonly HashSet<Form> handled = new HashSet<Form>();
-        private bool busy;
         public List<string> Seen { get; } = new List<string>();
         public List<Exception> Errors { get; } = new List<Exception>();
 
@@ -166,29 +168,21 @@ namespace MynumberMgmtTool.Tests
 
         private void Tick(object sender, EventArgs e)
         {
-            if (busy) return;
-            busy = true;
-            try
+            // No lock across the callback: a click in it may open a nested modal dialog, which a nested tick answers.
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                if (!f.Modal || !f.Visible || f.IsDisposed || handled.Contains(f)) continue;
+                handled.Add(f);
+                Seen.Add(TestEnv.AllText(f));
+                try
                 {
-                    if (!f.Modal || !f.Visible || handled.Contains(f)) continue;
-                    Seen.Add(TestEnv.AllText(f));
-                    try
-                    {
-                        if (answer(f)) handled.Add(f);
-                    }
-                    catch (Exception ex)
-                    {
-                        Errors.Add(ex);
-                        handled.Add(f);
-                        f.Close();
-                    }
+                    if (!answer(f)) handled.Remove(f);
                 }
-            }
-            finally
-            {
-                busy = false;
+                catch (Exception ex)
+                {
+                    Errors.Add(ex);
+                    f.Close();
+                }
             }
         }
 
