@@ -239,8 +239,8 @@ public class AdobeDdeClient : IDisposable
     protected virtual void Dispose(bool disposing)
     {
         // The flag keeps the handles from being freed twice when both Dispose and the finalizer
-        // run.
-        if (!this.disposedValue)
+        // run; a constructor that threw before DdeInitialize (pidInst 0) has nothing to free.
+        if (!this.disposedValue && this.pidInst != 0)
         {
             // String handles are freed before the instance is uninitialized, since they belong to
             // it.

@@ -43,6 +43,28 @@ namespace Infragistics.Win.Misc
         public DefaultableBoolean UseFlatMode { get; set; }
         public DefaultableBoolean UseHotTracking { get; set; }
         public DefaultableBoolean UseOsThemes { get; set; }
+
+        /// <summary>
+        /// Windows sets the form's DialogResult before Click, so a Click handler can keep a modal form open by
+        /// setting DialogResult.None. Mono closes the form as soon as DialogResult is set; here the result is
+        /// stored without closing, the handlers run, and the form closes only if the result is still set.
+        /// </summary>
+        protected override void OnClick(EventArgs e)
+        {
+            Form form = FindForm();
+            DialogResult result = DialogResult;
+            System.Reflection.FieldInfo field = typeof(Form).GetField("dialog_result", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            if (result == DialogResult.None || form == null || !form.Modal || field == null)
+            {
+                base.OnClick(e);
+                return;
+            }
+            field.SetValue(form, result);
+            DialogResult = DialogResult.None;
+            try { base.OnClick(e); }
+            finally { DialogResult = result; }
+            if (form.DialogResult == result) form.DialogResult = result;
+        }
     }
 
     /// <summary>ラベル</summary>

@@ -163,8 +163,19 @@ namespace MynumberMgmtTool.Tests
                 FormMenu menu = TestEnv.StartMenu();
                 Control btn = TestEnv.Find<Control>(menu, "btnSystem");
                 btn.Visible = true; // as the DEBUGCHU argument does
-                TestEnv.Click(btn);
-                TestEnv.Pump(800);
+                // the report reads DenshiMaster2.dll beside the running exe, which here is the test host
+                string exeDll = Path.Combine(Application.StartupPath, "DenshiMaster2.dll");
+                bool copied = !File.Exists(exeDll);
+                if (copied) File.Copy(Path.Combine(Path.GetDirectoryName(typeof(FormMenu).Assembly.Location), "DenshiMaster2.dll"), exeDll);
+                try
+                {
+                    TestEnv.Click(btn);
+                    TestEnv.Pump(800);
+                }
+                finally
+                {
+                    if (copied) File.Delete(exeDll);
+                }
                 string shown = Assert.Single(ans.Seen);
                 string cpu = File.ReadAllLines("/proc/cpuinfo").Where(l => l.StartsWith("model name")).Select(l => l.Substring(l.IndexOf(':') + 1).Trim()).FirstOrDefault();
                 foreach (string s in new[] { "MynumberMgmtTool.exe,3.3.2", "DenshiMaster2.dll,2.0.0.0", "FendevioCommon2.dll,3.0.8.0", "Processor Name,", "Resolution,", "DPI," })

@@ -168,21 +168,26 @@ namespace MynumberMgmtTool.Tests
 
         private void Tick(object sender, EventArgs e)
         {
-            // No lock across the callback: a click in it may open a nested modal dialog, which a nested tick answers.
+            // A click in the callback may open a nested modal dialog, which a later tick answers.
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
             {
                 if (!f.Modal || !f.Visible || f.IsDisposed || handled.Contains(f)) continue;
                 handled.Add(f);
                 Seen.Add(TestEnv.AllText(f));
-                try
+                Form target = f;
+                // Run outside Tick (Mono skips a timer whose handler is still running), from the dialog's own loop
+                f.BeginInvoke((MethodInvoker)(() =>
                 {
-                    if (!answer(f)) handled.Remove(f);
-                }
-                catch (Exception ex)
-                {
-                    Errors.Add(ex);
-                    f.Close();
-                }
+                    try
+                    {
+                        if (!answer(target)) handled.Remove(target);
+                    }
+                    catch (Exception ex)
+                    {
+                        Errors.Add(ex);
+                        target.Close();
+                    }
+                }));
             }
         }
 
