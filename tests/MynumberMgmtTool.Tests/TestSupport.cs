@@ -23,6 +23,7 @@ namespace MynumberMgmtTool.Tests
         public string DataDir { get; }
         public string LogDir { get; }
         private readonly string backup;
+        private readonly HashSet<string> before;
 
         public TestEnv()
         {
@@ -45,6 +46,7 @@ namespace MynumberMgmtTool.Tests
             LogDir = Path.Combine(mn, "ログ");
             Directory.CreateDirectory(DataDir);
             Directory.CreateDirectory(LogDir);
+            before = new HashSet<string>(Directory.GetFiles(mn, "*", SearchOption.AllDirectories));
             ConfigManager.GetInstance().Load();
         }
 
@@ -81,6 +83,11 @@ namespace MynumberMgmtTool.Tests
                 File.Copy(f, Path.Combine(SettingDir, Path.GetFileName(f)), true);
             }
             Directory.Delete(backup, true);
+            // the data files and logs a test made under the documents folder go too
+            foreach (string f in Directory.GetFiles(Path.GetDirectoryName(DataDir), "*", SearchOption.AllDirectories))
+            {
+                if (!before.Contains(f)) try { File.Delete(f); } catch { }
+            }
             ConfigManager.GetInstance().Load();
         }
 
