@@ -120,9 +120,8 @@ namespace Hand.Fendevio.MynumberAdminTool
         /// operation in the ProcKubun cell. Each case spells out its own full row list, so a change
         /// to a shared row, such as the date or user, has to be repeated in every case.
         /// </summary>
-        private List<FendevioMyNumberLogSearch.clsLayOut> LayOutListSetting(Infragistics.Win.UltraWinGrid.UltraGridRow Row_)
+        private List<FendevioMyNumberLogSearch.clsLayOut> LayOutListSetting(Infragistics.Win.UltraWinGrid.UltraGridRow Ug_)
         {
-            CellText Ug_ = new CellText(Row_);
             List<FendevioMyNumberLogSearch.clsLayOut> rtnList = new List<FendevioMyNumberLogSearch.clsLayOut>();
             try
             {
@@ -272,7 +271,7 @@ namespace Hand.Fendevio.MynumberAdminTool
                         // GetDetail receives the list by ref and may add further rows after 処理区分.
                         // Those rows come after everything listed here, so any row that must
                         // appear below them has to be added after this call.
-                        FendevioMyNumberLogSearch.GetDetail(Ug_.Row, ref rtnList);
+                        FendevioMyNumberLogSearch.GetDetail(Ug_, ref rtnList);
                         break;
                     case FendevioLog.FendevioMyNumberLogType.バックアップ://17
                         rtnList.Add(new FendevioMyNumberLogSearch.clsLayOut("　処理年月日　　　　　　　　　　：", Ug_.GetCellValue("ProcDate")));
@@ -284,7 +283,7 @@ namespace Hand.Fendevio.MynumberAdminTool
                         rtnList.Add(new FendevioMyNumberLogSearch.clsLayOut("　バックアップ先フォルダ　　　　：", Ug_.GetCellValue("SakiFolder")));
                         // As in the deletion case, any rows from GetDetail follow the two folder
                         // rows.
-                        FendevioMyNumberLogSearch.GetDetail(Ug_.Row, ref rtnList);
+                        FendevioMyNumberLogSearch.GetDetail(Ug_, ref rtnList);
                         break;
                     case FendevioLog.FendevioMyNumberLogType.リストア://18
                         rtnList.Add(new FendevioMyNumberLogSearch.clsLayOut("　処理年月日　　　　　　　　　　：", Ug_.GetCellValue("ProcDate")));
@@ -295,7 +294,7 @@ namespace Hand.Fendevio.MynumberAdminTool
                         rtnList.Add(new FendevioMyNumberLogSearch.clsLayOut("　リストア元フォルダ　　　　　　：", Ug_.GetCellValue("MotoFolder")));
                         rtnList.Add(new FendevioMyNumberLogSearch.clsLayOut("　リストア先フォルダ　　　　　　：", Ug_.GetCellValue("SakiFolder")));
                         // Any rows from GetDetail follow the two restore folder rows.
-                        FendevioMyNumberLogSearch.GetDetail(Ug_.Row, ref rtnList);
+                        FendevioMyNumberLogSearch.GetDetail(Ug_, ref rtnList);
                         break;
                     case FendevioLog.FendevioMyNumberLogType.筆まめ取込://10
                         rtnList.Add(new FendevioMyNumberLogSearch.clsLayOut("　処理年月日　　　　　　　　　　：", Ug_.GetCellValue("ProcDate")));
@@ -387,14 +386,6 @@ namespace Hand.Fendevio.MynumberAdminTool
             // If an exception is thrown part way through a case, the rows collected up to that
             // point are returned without any error signal. The screen then shows a partial list.
             return rtnList;
-        }
-
-        /// <summary>行のセルの値を文字列で返す(値が無いときは空文字)</summary>
-        private class CellText
-        {
-            public readonly Infragistics.Win.UltraWinGrid.UltraGridRow Row;
-            public CellText(Infragistics.Win.UltraWinGrid.UltraGridRow row_) { Row = row_; }
-            public string GetCellValue(string key_) { return Convert.ToString(Row.GetCellValue(key_)); }
         }
 
     }
