@@ -63,10 +63,8 @@ namespace Hand.Fendevio.MynumberAdminTool
                 string code = value.ToString();
                 if (codes.IndexOf(code) >= 0) continue;
                 codes.Add(code);
-                string label = FendevioLog.FendevioLogCommon.IsFendevioMyNumberLogTypeHanteiString(code);
-                //表示名のない区分（コードのまま返る）は除く
-                if (string.IsNullOrEmpty(label) || label == code) continue;
-                checkedListSyori.Items.Add(new FendevioMyNumberLogSearch.CheckListItem(label, new string[] { code }));
+                checkedListSyori.Items.Add(new FendevioMyNumberLogSearch.CheckListItem(
+                    FendevioLog.FendevioLogCommon.IsFendevioMyNumberLogTypeHanteiString(code), new string[] { code }));
             }
             checkedListSyori.ItemCheck += new ItemCheckEventHandler(checkedListSyori_ItemCheck);
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
-using System.Xml;
 using Infragistics.Win.UltraWinGrid;
 using Hand.Fendevio.FendevioCipher;
 using Hand.Fendevio.FendevioCommon2;
@@ -551,19 +550,7 @@ namespace Hand.Fendevio.MynumberAdminTool
         {
             try
             {
-                XmlDocument doc = new XmlDocument();
-                XmlElement root = doc.CreateElement("Columns");
-                doc.AppendChild(root);
-                foreach (UltraGridColumn c in this.ultraGridDataList.DisplayLayout.Bands[0].Columns)
-                {
-                    XmlElement el = doc.CreateElement("Column");
-                    el.SetAttribute("Key", c.Key);
-                    el.SetAttribute("Width", c.Width.ToString());
-                    el.SetAttribute("VisiblePosition", c.Header.VisiblePosition.ToString());
-                    el.SetAttribute("Hidden", c.Hidden.ToString());
-                    root.AppendChild(el);
-                }
-                doc.Save(COLUMNSETTING_FILENAME);
+                DataListColumnSettings.SaveGridLayout(this.ultraGridDataList, COLUMNSETTING_FILENAME);
             }
             catch
             {
@@ -577,24 +564,7 @@ namespace Hand.Fendevio.MynumberAdminTool
         {
             try
             {
-                if (!File.Exists(COLUMNSETTING_FILENAME) || new FileInfo(COLUMNSETTING_FILENAME).Length == 0)
-                {
-                    return;
-                }
-                XmlDocument doc = new XmlDocument();
-                doc.Load(COLUMNSETTING_FILENAME);
-                var columns = this.ultraGridDataList.DisplayLayout.Bands[0].Columns;
-                foreach (XmlElement el in doc.DocumentElement.SelectNodes("Column"))
-                {
-                    string key = el.GetAttribute("Key");
-                    if (!columns.Exists(key))
-                    {
-                        continue;
-                    }
-                    columns[key].Width = int.Parse(el.GetAttribute("Width"));
-                    columns[key].Header.VisiblePosition = int.Parse(el.GetAttribute("VisiblePosition"));
-                    columns[key].Hidden = bool.Parse(el.GetAttribute("Hidden"));
-                }
+                DataListColumnSettings.LoadGridLayout(this.ultraGridDataList, COLUMNSETTING_FILENAME);
             }
             catch
             {

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using Hand.Fendevio.FendevioCipher;
@@ -73,9 +74,7 @@ namespace Hand.Fendevio.MynumberAdminTool
         private FilterManager systemFilter = new FilterManager();
         private FilterManager userFilter;
         private string currentDirectory;
-        private string fileExtention;
         private bool isInUseReadable = true;
-        private bool isUseContextMenu = false;
         private bool multiSelect = true;
         private bool toolTipVisible = true;
 
@@ -280,11 +279,7 @@ namespace Hand.Fendevio.MynumberAdminTool
         }
 
         /// <summary>表示する拡張子</summary>
-        public string FileExtention
-        {
-            get { return this.fileExtention; }
-            set { this.fileExtention = value; }
-        }
+        public string FileExtention { get; set; }
 
         /// <summary>他のユーザーが使用中のファイルも表示するか</summary>
         public bool IsInUseReadable
@@ -308,11 +303,7 @@ namespace Hand.Fendevio.MynumberAdminTool
         }
 
         /// <summary>コンテキストメニューを使用するか</summary>
-        public bool IsUseContextMenu
-        {
-            get { return this.isUseContextMenu; }
-            set { this.isUseContextMenu = value; }
-        }
+        public bool IsUseContextMenu { get; set; }
 
         /// <summary>複数行の選択を許すか</summary>
         public bool MultiSelect
@@ -415,13 +406,8 @@ namespace Hand.Fendevio.MynumberAdminTool
         /// </summary>
         public static void SettingReset()
         {
-            foreach ( var file in new string[] { COLUMNSETTING_FILENAME, FILTERSETTING_FILENAME } )
-            {
-                using ( var sw = new StreamWriter( file, false ) )
-                {
-                    sw.Write( string.Empty );
-                }
-            }
+            File.WriteAllText( COLUMNSETTING_FILENAME, string.Empty );
+            File.WriteAllText( FILTERSETTING_FILENAME, string.Empty );
         }
 
         /// <summary>
@@ -482,14 +468,11 @@ namespace Hand.Fendevio.MynumberAdminTool
                 this.WriteDataLog( FendevioMyNumberLogType.OpenEncryptFile, c_, "パスワードエラー", null );
                 return;
             }
-            foreach ( Form form in Application.OpenForms )
+            if ( Application.OpenForms.OfType<DialogPasswordChange>().Any() )
             {
-                if ( form is DialogPasswordChange )
-                {
-                    // パスワード変更ダイアログ：新しいパスワードで暗号化して保存した
-                    this.WriteDataLog( FendevioMyNumberLogType.CreateEncryptFile, c_, "パスワード変更", null );
-                    return;
-                }
+                // パスワード変更ダイアログ：新しいパスワードで暗号化して保存した
+                this.WriteDataLog( FendevioMyNumberLogType.CreateEncryptFile, c_, "パスワード変更", null );
+                return;
             }
             this.WriteDataLog( c_.IsReadOnly ? FendevioMyNumberLogType.LoadOnlyFile : FendevioMyNumberLogType.OpenEncryptFile, c_, "成功", null );
         }
@@ -566,17 +549,8 @@ namespace Hand.Fendevio.MynumberAdminTool
         private void WriteDataLog( FendevioMyNumberLogType type_, CipherDataManager c_, string result_, string[] deleted_ )
         {
             var row = this.FindRow( c_.FilePath );
-            string[] common;
-            if ( row != null )
-            {
-                common = Utility.MyNumberLogDetailCommon( this.ultraGridDataList, row, c_ );
-            }
-            else
-            {
-                common = new string[13];
-                common[6] = c_.FilePath;
-            }
-
+            // 行が無いときはファイルのパスだけ
+            var common = Utility.MyNumberLogDetailCommon( this.ultraGridDataList, row, c_ );
             var detail = new string[deleted_ != null ? 19 : 15];
             Array.Copy( common, detail, common.Length );
             if ( deleted_ != null )

@@ -126,22 +126,10 @@ namespace Hand.Fendevio.MynumberAdminTool
         /// </summary>
         public static void SettingReset()
         {
-            // GRIDSETTING_DETAIL は SUPPORT_EXTENSION と同じ並び
             foreach ( var name in Program.GRIDSETTING_DETAIL )
             {
-                using ( var sw = new StreamWriter( Path.Combine( Application.StartupPath, "GridSetting" + name + ".xml" ), false ) )
-                {
-                    sw.Write( string.Empty );
-                }
+                File.WriteAllText( Path.Combine( Application.StartupPath, "GridSetting" + name + ".xml" ), string.Empty );
             }
-        }
-
-        /// <summary>
-        /// 税目の列幅情報ファイル名（GridSetting + GRIDSETTING_DETAIL + .xml）
-        /// </summary>
-        protected static string GridSettingFileName( string extension_ )
-        {
-            return "GridSetting" + Program.GRIDSETTING_DETAIL[Array.IndexOf( Program.SUPPORT_EXTENSION, extension_ )] + ".xml";
         }
 
         /// <summary>

@@ -21,7 +21,7 @@ namespace Hand.Fendevio.MynumberAdminTool
             this.Load += new EventHandler( this.UserControlDataListDetail_Load );
 
             // 税目ごとの列幅情報ファイル
-            COLUMNSETTING_FILENAME = GridSettingFileName( ".mgenka" );
+            COLUMNSETTING_FILENAME = "GridSettingGenka.xml";
         }
 
         /// <summary>

@@ -21,7 +21,7 @@ namespace Hand.Fendevio.MynumberAdminTool
             this.Load += new EventHandler( this.UserControlDataListDetail_Load );
 
             // 税目ごとの列幅情報ファイル
-            COLUMNSETTING_FILENAME = GridSettingFileName( ".mshotok" );
+            COLUMNSETTING_FILENAME = "GridSettingShotoku.xml";
         }
 
         /// <summary>

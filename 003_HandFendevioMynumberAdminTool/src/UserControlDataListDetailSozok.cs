@@ -21,7 +21,7 @@ namespace Hand.Fendevio.MynumberAdminTool
             this.Load += new EventHandler( this.UserControlDataListDetail_Load );
 
             // 税目ごとの列幅情報ファイル
-            COLUMNSETTING_FILENAME = GridSettingFileName( ".msozok" );
+            COLUMNSETTING_FILENAME = "GridSettingSozok.xml";
         }
 
         public UserControlDataListDetailSozok( bool Debug_ )
@@ -30,7 +30,7 @@ namespace Hand.Fendevio.MynumberAdminTool
             InitializeComponent();
             this.Load += new EventHandler( this.UserControlDataListDetail_Load );
 
-            COLUMNSETTING_FILENAME = GridSettingFileName( ".msozok" );
+            COLUMNSETTING_FILENAME = "GridSettingSozok.xml";
         }
 
         /// <summary>

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
-using System.Xml;
 using Infragistics.Win.UltraWinDataSource;
 using Infragistics.Win.UltraWinGrid;
 
@@ -32,10 +31,6 @@ namespace Hand.Fendevio.MynumberAdminTool
         /// 現在の行位置（詳細画面の次へ・前へで使用）
         /// </summary>
         public int camelRowIndex = 0;
-        /// <summary>
-        /// 表示中の項目（DisplayValue）
-        /// </summary>
-        private List<string> camelDispItem = new List<string>();
         /// <summary>
         /// 表示後の列幅調整済み
         /// </summary>
@@ -98,11 +93,6 @@ namespace Hand.Fendevio.MynumberAdminTool
                 column.CellActivation = Activation.NoEdit;
                 column.Hidden = !item.Vislble;
                 gridColumns.Add(column);
-
-                if (item.Vislble)
-                {
-                    camelDispItem.Add(item.DisplayValue);
-                }
             }
 
             //キー列（非表示）は最後
@@ -155,8 +145,7 @@ namespace Hand.Fendevio.MynumberAdminTool
 
         private void btnBefore_Click(object sender, EventArgs e)
         {
-            int page = (int)FendevioMyNumberLogSearch.CURPAGE - 1;
-            ShowPage(page, page <= 1);
+            ShowPage((int)FendevioMyNumberLogSearch.CURPAGE - 1, false);
             if (!btnBefore.Enabled) ultraGrid1.Focus();
         }
 
@@ -219,7 +208,15 @@ namespace Hand.Fendevio.MynumberAdminTool
         /// </summary>
         public List<string> GetDispitem
         {
-            get { return new List<string>(camelDispItem); }
+            get
+            {
+                List<string> dispItem = new List<string>();
+                foreach (FendevioMyNumberLogSearch.LogListItems item in FendevioMyNumberLogSearch.IsLogListItems)
+                {
+                    if (!ultraGrid1.DisplayLayout.Bands[0].Columns[item.GridDBValue].Hidden) dispItem.Add(item.DisplayValue);
+                }
+                return dispItem;
+            }
         }
 
         /// <summary>
@@ -227,15 +224,12 @@ namespace Hand.Fendevio.MynumberAdminTool
         /// </summary>
         public void DispSetting(List<string> dispItem_)
         {
-            camelDispItem = new List<string>();
             foreach (FendevioMyNumberLogSearch.LogListItems item in FendevioMyNumberLogSearch.IsLogListItems)
             {
-                bool visible = dispItem_.IndexOf(item.DisplayValue) >= 0;
                 UltraGridColumn column = ultraGrid1.DisplayLayout.Bands[0].Columns[item.GridDBValue];
-                column.Hidden = !visible;
-                if (visible)
+                column.Hidden = dispItem_.IndexOf(item.DisplayValue) < 0;
+                if (!column.Hidden)
                 {
-                    camelDispItem.Add(item.DisplayValue);
                     column.PerformAutoResize(PerformAutoSizeType.VisibleRows, true);
                 }
             }
@@ -248,18 +242,7 @@ namespace Hand.Fendevio.MynumberAdminTool
         {
             try
             {
-                XmlDocument doc = new XmlDocument();
-                doc.AppendChild(doc.CreateXmlDeclaration("1.0", "utf-8", null));
-                XmlElement root = doc.CreateElement("GridSettingLog");
-                doc.AppendChild(root);
-                foreach (FendevioMyNumberLogSearch.LogListItems item in FendevioMyNumberLogSearch.IsLogListItems)
-                {
-                    XmlElement col = doc.CreateElement("Column");
-                    col.SetAttribute("Key", item.GridDBValue);
-                    col.SetAttribute("Visible", camelDispItem.IndexOf(item.DisplayValue) >= 0 ? "true" : "false");
-                    root.AppendChild(col);
-                }
-                doc.Save(COLUMNSETTING_FILENAME);
+                DataListColumnSettings.SaveGridLayout(ultraGrid1, COLUMNSETTING_FILENAME);
             }
             catch
             {
@@ -273,25 +256,7 @@ namespace Hand.Fendevio.MynumberAdminTool
         {
             try
             {
-                if (!File.Exists(COLUMNSETTING_FILENAME) || new FileInfo(COLUMNSETTING_FILENAME).Length == 0) return;
-
-                XmlDocument doc = new XmlDocument();
-                doc.Load(COLUMNSETTING_FILENAME);
-                List<string> dispItem = new List<string>();
-                foreach (FendevioMyNumberLogSearch.LogListItems item in FendevioMyNumberLogSearch.IsLogListItems)
-                {
-                    bool visible = item.Vislble;
-                    foreach (XmlElement col in doc.DocumentElement.GetElementsByTagName("Column"))
-                    {
-                        if (col.GetAttribute("Key") == item.GridDBValue)
-                        {
-                            visible = col.GetAttribute("Visible") == "true";
-                            break;
-                        }
-                    }
-                    if (visible) dispItem.Add(item.DisplayValue);
-                }
-                if (dispItem.Count > 0) DispSetting(dispItem);
+                DataListColumnSettings.LoadGridLayout(ultraGrid1, COLUMNSETTING_FILENAME);
             }
             catch
             {

@@ -255,15 +255,9 @@ namespace Hand.Fendevio.FendevioCipher
         /// <summary>
         /// 読み取り専用チェック
         /// </summary>
-        /// <param name="isRecheck">true : ファイルを掴み直して調べ直す</param>
         /// <returns>"" : 書き込み可能, それ以外 : 読み取り専用の理由（表示用）</returns>
         public string ReadOnlyCheck(bool isRecheck)
         {
-            if (isRecheck && FilePath != null)
-            {
-                LockFile();
-            }
-
             List<string> reasons = new List<string>(readOnlyReasons);
             try
             {
@@ -295,10 +289,6 @@ namespace Hand.Fendevio.FendevioCipher
         {
             try
             {
-                if (FilePath == null || T == null)
-                {
-                    throw new InvalidOperationException("保存するデータがありません。");
-                }
                 if (IsReadOnly)
                 {
                     throw new UnauthorizedAccessException("読み取り専用のデータは保存できません。");
@@ -333,10 +323,6 @@ namespace Hand.Fendevio.FendevioCipher
                 {
                     File.WriteAllBytes(FilePath, content);
                 }
-            }
-            catch (LambdaException)
-            {
-                throw;
             }
             catch (Exception ex)
             {

@@ -53,14 +53,14 @@ namespace Hand.Fendevio.FendevioCipher
             // パスワードに使用できるのは英数字のみ
             if (!Regex.IsMatch(textBoxNewPassword.Text, "^[a-zA-Z0-9]+$"))
             {
-                MessageShow("N36");
+                MessageManagerLambda.MessageShow("N36");
                 textBoxNewPassword.Focus();
                 textBoxNewPassword.SelectAll();
                 return;
             }
             if (textBoxNewPassword.Text != textBoxConfirm.Text)
             {
-                MessageShow("N37");
+                MessageManagerLambda.MessageShow("N37");
                 textBoxConfirm.Focus();
                 textBoxConfirm.SelectAll();
                 return;
@@ -122,21 +122,6 @@ namespace Hand.Fendevio.FendevioCipher
                 cipherData.Modified = false;
                 RaisePasswordLog();
                 this.DialogResult = DialogResult.OK;
-            }
-        }
-
-        /// <summary>
-        /// メッセージを表示する（MessageManager が無い場合は画面に表示）
-        /// </summary>
-        private void MessageShow(string id_)
-        {
-            if (MessageManagerLambda != null)
-            {
-                MessageManagerLambda.MessageShow(id_);
-            }
-            else
-            {
-                ShowError(id_ == "N36" ? "パスワードの文字が不正です。" : "確認用パスワードが間違っています。");
             }
         }
     }

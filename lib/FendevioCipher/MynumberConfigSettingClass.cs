@@ -1,7 +1,5 @@
 using System;
 using System.IO;
-using System.Runtime.InteropServices;
-using System.Text;
 
 namespace Hand.Fendevio.FendevioCipher
 {
@@ -10,9 +8,6 @@ namespace Hand.Fendevio.FendevioCipher
     /// </summary>
     public class MynumberConfigSettingClass
     {
-        [DllImport("shell32.dll", CharSet = CharSet.Auto)]
-        private static extern bool SHGetSpecialFolderPath(IntPtr hwndOwner, StringBuilder lpszPath, int nFolder, bool fCreate);
-
         /// <summary>マイナンバーデータの保存先フォルダ</summary>
         public string DataDirectory { get; set; }
 
@@ -98,16 +93,8 @@ namespace Hand.Fendevio.FendevioCipher
         /// </summary>
         private static string GetDocumentsPath()
         {
-            try
-            {
-                StringBuilder path = new StringBuilder(4096);
-                SHGetSpecialFolderPath(IntPtr.Zero, path, (int)Environment.SpecialFolder.CommonDocuments, false);
-                return path.ToString();
-            }
-            catch (Exception)
-            {
-                return Environment.GetFolderPath(Environment.SpecialFolder.Personal);
-            }
+            string path = Environment.GetFolderPath(Environment.SpecialFolder.CommonDocuments);
+            return path != "" ? path : Environment.GetFolderPath(Environment.SpecialFolder.Personal);
         }
 
         /// <summary>

@@ -126,7 +126,6 @@ namespace Hand.Fendevio.FendevioCommon2
 
         /// <summary>FolderCheck が残したチェック用フォルダを消す(フォルダの中身には触れない)</summary>
         /// <param name="folderPath_">フォルダ</param>
-        /// <remarks>フォルダがなくなっている、アクセスできないときは例外を投げる</remarks>
         public static void DeleteCheckDirectory(string folderPath_)
         {
             string checkPath = Path.Combine(folderPath_, CHECK_DIRECTORY_NAME);
@@ -134,7 +133,6 @@ namespace Hand.Fendevio.FendevioCommon2
             {
                 Directory.Delete(checkPath, true);
             }
-            Directory.GetDirectories(folderPath_);
         }
     }
 }

@@ -50,9 +50,6 @@ namespace Hand.Fendevio.FendevioCommon2
                 case MessageIconType.Warning:
                     pictureBoxIcon.Image = SystemIcons.Warning.ToBitmap();
                     break;
-                case MessageIconType.QuestionW:
-                    pictureBoxIcon.Image = SystemIcons.Question.ToBitmap();
-                    break;
                 default:
                     pictureBoxIcon.Image = SystemIcons.Question.ToBitmap();
                     break;

@@ -42,7 +42,7 @@ namespace Hand.Fendevio.FendevioCommon2
             set { isDetailMessageDisp = value; }
         }
 
-        /// <summary>メッセージ確認用(true のときタイトルにメッセージの ID を付けて表示する)</summary>
+        /// <summary>デザイナーが設定する値(表示には影響しない)</summary>
         [DefaultValue(false)]
         public bool MessageCheck
         {
@@ -83,12 +83,7 @@ namespace Hand.Fendevio.FendevioCommon2
             // カタログにない ID は N00 と同じ形で表示する
             MessageSetting setting = FindSetting(id_) ?? FindSetting(DEFAULT_MESSAGE_ID) ?? DefaultSetting();
 
-            string title = ReplaceArgs(setting.Title, args_);
-            if (messageCheck)
-            {
-                title += " [" + id_ + "]";
-            }
-            return ShowMessageForm(owner_, setting, title, ReplaceArgs(setting.MessageMain, args_),
+            return ShowMessageForm(owner_, setting, ReplaceArgs(setting.Title, args_), ReplaceArgs(setting.MessageMain, args_),
                 isDetailMessageDisp ? ReplaceArgs(setting.MessageDetail, args_) : "", messageButtons);
         }
 

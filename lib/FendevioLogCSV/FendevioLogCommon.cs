@@ -118,11 +118,6 @@ namespace Hand.Fendevio.FendevioLog
             {
                 if (item.Value == name) return item.Key;
             }
-            int code;
-            if (int.TryParse(name, out code))
-            {
-                return (FendevioMyNumberLogType)code;
-            }
             return 0;
         }
 

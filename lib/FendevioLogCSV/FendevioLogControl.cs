@@ -87,9 +87,6 @@ namespace Hand.Fendevio.FendevioLog
         private bool isAccessLost = false;
         /// <summary>空き容量不足の状態か</summary>
         private bool isFreeSpaceShort = false;
-        /// <summary>直前に書き込んだファイルとその鍵</summary>
-        private string keyFilePath = null;
-        private byte[] keyFileKey = null;
 
         /// <summary>
         /// コンストラクタ
@@ -130,8 +127,6 @@ namespace Hand.Fendevio.FendevioLog
             {
                 myNumberFolderPath = value ?? string.Empty;
                 isFreeSpaceShort = false;
-                keyFilePath = null;
-                keyFileKey = null;
 
                 FileSystemError error = FSManager.FolderCheck(myNumberFolderPath);
                 isAccessLost = (error != FileSystemError.NO_ERROR);
@@ -323,8 +318,6 @@ namespace Hand.Fendevio.FendevioLog
                                                         "<" + KEY_ELEMENT + ">" + CipherUtility.EncryptKey(key, "") + "</" + KEY_ELEMENT + ">\r\n");
                     fs.Write(header, 0, header.Length);
                     position = header.Length;
-                    keyFilePath = path;
-                    keyFileKey = key;
                 }
                 else
                 {
@@ -357,24 +350,19 @@ namespace Hand.Fendevio.FendevioLog
         }
 
         /// <summary>
-        /// ログファイルのデータ鍵を返す（同じファイルなら前回の鍵）
+        /// ログファイルのデータ鍵を返す
         /// </summary>
-        private byte[] ReadKey(string path_, string content_)
+        private static byte[] ReadKey(string path_, string content_)
         {
-            if (keyFilePath != path_ || keyFileKey == null)
+            string startTag = "<" + KEY_ELEMENT + ">";
+            int start = content_.IndexOf(startTag, StringComparison.Ordinal);
+            int end = content_.IndexOf("</" + KEY_ELEMENT + ">", StringComparison.Ordinal);
+            if (start < 0 || end < start)
             {
-                string startTag = "<" + KEY_ELEMENT + ">";
-                int start = content_.IndexOf(startTag, StringComparison.Ordinal);
-                int end = content_.IndexOf("</" + KEY_ELEMENT + ">", StringComparison.Ordinal);
-                if (start < 0 || end < start)
-                {
-                    throw new IOException("マイナンバーログファイルが壊れています。(" + path_ + ")");
-                }
-                start += startTag.Length;
-                keyFileKey = CipherUtility.DecryptKey(content_.Substring(start, end - start), "");
-                keyFilePath = path_;
+                throw new IOException("マイナンバーログファイルが壊れています。(" + path_ + ")");
             }
-            return keyFileKey;
+            start += startTag.Length;
+            return CipherUtility.DecryptKey(content_.Substring(start, end - start), "");
         }
 
         /// <summary>

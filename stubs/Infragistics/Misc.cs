@@ -375,11 +375,6 @@ namespace Infragistics.Win.UltraWinEditors
     {
         public object Value
         {
-            get
-            {
-                decimal d;
-                return decimal.TryParse(Text, out d) ? (object)d : DBNull.Value;
-            }
             set { Text = Convert.ToString(value); }
         }
     }

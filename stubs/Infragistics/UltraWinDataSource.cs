@@ -20,14 +20,10 @@ namespace Infragistics.Win.UltraWinDataSource
         /// <summary>セル値の変更</summary>
         internal event Action<UltraDataRow, string> CellChanged;
 
-        private UltraDataSource()
+        public UltraDataSource(IContainer container)
         {
             band = new UltraDataBand(this);
             rows = new UltraDataRowsCollection(this);
-        }
-
-        public UltraDataSource(IContainer container) : this()
-        {
             if (container != null) container.Add(this);
         }
 

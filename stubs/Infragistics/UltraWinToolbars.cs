@@ -319,12 +319,10 @@ namespace Infragistics.Win.UltraWinToolbars
     {
         public UltraToolbar(string key)
         {
-            Key = key;
             NonInheritedTools = new ToolsCollection(null);
             Settings = new ToolbarSettingsBase();
         }
 
-        public string Key { get; }
         public ToolsCollection NonInheritedTools { get; }
         public ToolbarSettingsBase Settings { get; }
         public int DockedColumn { get; set; }
@@ -486,7 +484,7 @@ namespace Infragistics.Win.UltraWinToolbars
                         cb.Items.Clear();
                         if (valueList != null)
                         {
-                            foreach (ValueListItem item in valueList.ValueListItems) cb.Items.Add(item.ToString());
+                            foreach (object item in valueList.ValueListItems.Values) cb.Items.Add(Convert.ToString(item));
                             if (valueList.DropDownListWidth > 0) cb.DropDownWidth = valueList.DropDownListWidth;
                         }
                     }
@@ -561,8 +559,7 @@ namespace Infragistics.Win.UltraWinToolbars
 
     public class ToolClickEventArgs : ToolEventArgs
     {
-        public ToolClickEventArgs(ToolBase tool, ListToolItem listToolItem) : base(tool) { ListToolItem = listToolItem; }
-        public ListToolItem ListToolItem { get; }
+        public ToolClickEventArgs(ToolBase tool, ListToolItem listToolItem) : base(tool) { }
     }
 
     public class BeforeToolDropdownEventArgs : CancelEventArgs

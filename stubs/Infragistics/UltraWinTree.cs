@@ -124,7 +124,7 @@ namespace Infragistics.Win.UltraWinTree
             if (node == null || e.CancelEdit) return;
             // 変更なし(Label が null)の時も AfterLabelEdit は発生させる
             string text = e.Label ?? e.Node.Text;
-            var validate = new ValidateLabelEditEventArgs(node, text);
+            var validate = new ValidateLabelEditEventArgs(text);
             ValidateLabelEdit?.Invoke(this, validate);
             e.CancelEdit = true;
             if (validate.Cancel)
@@ -352,12 +352,7 @@ namespace Infragistics.Win.UltraWinTree
 
     public class ValidateLabelEditEventArgs : CancelEventArgs
     {
-        public ValidateLabelEditEventArgs(UltraTreeNode node, string labelEditText)
-        {
-            Node = node;
-            LabelEditText = labelEditText;
-        }
-        public UltraTreeNode Node { get; }
+        public ValidateLabelEditEventArgs(string labelEditText) { LabelEditText = labelEditText; }
         public string LabelEditText { get; }
     }
 }

@@ -32,16 +32,8 @@ namespace Infragistics.Win
         public HAlign ImageHAlign { get; set; }
         public HAlign TextHAlign { get; set; }
         public VAlign TextVAlign { get; set; }
-        public string TextHAlignAsString
-        {
-            get { return TextHAlign.ToString(); }
-            set { TextHAlign = (HAlign)Enum.Parse(typeof(HAlign), value, true); }
-        }
-        public string TextVAlignAsString
-        {
-            get { return TextVAlign.ToString(); }
-            set { TextVAlign = (VAlign)Enum.Parse(typeof(VAlign), value, true); }
-        }
+        public string TextHAlignAsString { set { TextHAlign = (HAlign)Enum.Parse(typeof(HAlign), value, true); } }
+        public string TextVAlignAsString { set { TextVAlign = (VAlign)Enum.Parse(typeof(VAlign), value, true); } }
         public TextTrimming TextTrimming { get; set; }
         public Alpha ThemedElementAlpha { get; set; }
         public short AlphaLevel { get; set; }
@@ -118,16 +110,8 @@ namespace Infragistics.Win
         internal bool? Underline;
         public string Name { get { return name; } set { name = value; IsSet = true; } }
         public float SizeInPoints { get { return size; } set { size = value; IsSet = true; } }
-        public string BoldAsString
-        {
-            get { return Bold.HasValue ? Bold.ToString() : "Default"; }
-            set { Bold = ParseBool(value); IsSet = true; }
-        }
-        public string UnderlineAsString
-        {
-            get { return Underline.HasValue ? Underline.ToString() : "Default"; }
-            set { Underline = ParseBool(value); IsSet = true; }
-        }
+        public string BoldAsString { set { Bold = ParseBool(value); IsSet = true; } }
+        public string UnderlineAsString { set { Underline = ParseBool(value); IsSet = true; } }
         internal bool IsSet { get; private set; }
 
         private static bool? ParseBool(string value)
@@ -153,59 +137,46 @@ namespace Infragistics.Win
     }
 
     /// <summary>値リストの項目コレクション</summary>
-    public class ValueListItemsCollection : IEnumerable<ValueListItem>
+    public class ValueListItemsCollection
     {
-        private readonly List<ValueListItem> list = new List<ValueListItem>();
+        internal readonly List<object> Values = new List<object>();
         internal event EventHandler Changed;
-        public int Count { get { return list.Count; } }
-        public ValueListItem Add(object dataValue)
+        public int Count { get { return Values.Count; } }
+        public void Add(object dataValue)
         {
-            var item = new ValueListItem(dataValue);
-            list.Add(item);
+            Values.Add(dataValue);
             OnChanged();
-            return item;
         }
         public void Clear()
         {
-            list.Clear();
+            Values.Clear();
             OnChanged();
         }
         internal void OnChanged() { Changed?.Invoke(this, EventArgs.Empty); }
-        public IEnumerator<ValueListItem> GetEnumerator() { return list.GetEnumerator(); }
-        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() { return list.GetEnumerator(); }
     }
 
-    /// <summary>値リストの項目</summary>
-    public class ValueListItem
-    {
-        internal ValueListItem(object dataValue) { DataValue = dataValue; }
-        public object DataValue { get; }
-        public override string ToString() { return Convert.ToString(DataValue); }
-    }
-
-    /// <summary>画面要素(ヒットテスト用)</summary>
+    /// <summary>画面要素(ヒットテスト用)。グリッド上の位置と、そこにある行</summary>
     public class UIElement
     {
-        private readonly Func<Point, Func<Type, object>> resolver;
-        private readonly Func<Type, object> context;
+        private readonly UltraWinGrid.UltraGridBase grid;
+        private readonly object row;
 
-        internal UIElement(Func<Point, Func<Type, object>> resolver, Func<Type, object> context)
+        internal UIElement(UltraWinGrid.UltraGridBase grid, object row)
         {
-            this.resolver = resolver;
-            this.context = context;
+            this.grid = grid;
+            this.row = row;
         }
 
         /// <summary>クライアント座標の位置にある要素</summary>
         public UIElement ElementFromPoint(Point clientPoint)
         {
-            return new UIElement(resolver, resolver != null ? resolver(clientPoint) : null);
+            return new UIElement(grid, grid.RowFromPoint(clientPoint));
         }
 
         /// <summary>要素に対応する指定型のオブジェクト(なければ null)</summary>
         public object GetContext(Type type)
         {
-            object o = context != null ? context(type) : null;
-            return o != null && type.IsInstanceOfType(o) ? o : null;
+            return type.IsInstanceOfType(row) ? row : null;
         }
     }
 

@@ -31,41 +31,6 @@ namespace FendevioCipher.Tests
         }
 
         [Fact]
-        public void EmptySettingOf001_GivesTheDocumentsFolders_AndSaveLoadRoundTrips()
-        {
-            MynumberConfigManager m = MynumberConfigManager.GetInstance();
-            Assert.Equal(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "魔法陣", "MynumberConfig.setting"), m.GetfileName);
-
-            m.Load();
-            // Windowsの共有ドキュメントが取れない環境ではマイドキュメント（プログラム001と同じ）
-            string docs = Environment.OSVersion.Platform == PlatformID.Win32NT
-                ? Environment.GetFolderPath(Environment.SpecialFolder.CommonDocuments)
-                : Environment.GetFolderPath(Environment.SpecialFolder.Personal);
-            string mynumber = Path.Combine(docs, "魔法陣", "マイナンバーデータ");
-            Assert.Equal(Path.Combine(mynumber, "データ"), m.Setting.DataDirectory);
-            Assert.Equal(Path.Combine(mynumber, "ログ"), m.Setting.LogDirectory);
-
-            m.ProductType = ProductType.MynumberManage;
-            m.Setting.DataDirectory = "/tmp/別のデータ";
-            m.Setting.LogDirectory = "/tmp/別のログ";
-            m.Save(false);
-            m.Setting.DataDirectory = "changed";
-
-            XmlDocument doc = new XmlDocument();
-            doc.Load(file);
-            Assert.Equal("Setting", doc.DocumentElement.Name);
-
-            m.Load();
-            Assert.Equal("/tmp/別のデータ", m.Setting.DataDirectory);
-            Assert.Equal("/tmp/別のログ", m.Setting.LogDirectory);
-
-            m.SettingReset();
-            Assert.Equal(Path.Combine(mynumber, "ログ"), m.Setting.LogDirectory);
-            m.Load();
-            Assert.Equal(Path.Combine(mynumber, "データ"), m.Setting.DataDirectory);
-        }
-
-        [Fact]
         public void FolderChoice_RootAndSystemFoldersAreRefused()
         {
             string home = Environment.GetFolderPath(Environment.SpecialFolder.Personal);

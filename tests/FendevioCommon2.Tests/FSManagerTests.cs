@@ -22,20 +22,16 @@ namespace FendevioCommon2.Tests
         }
 
         [Fact]
-        public void FolderCheck_MissingFolder_IsNonexistence()
+        public void FolderCheck_MissingFolderOrFile_IsError()
         {
             FileSystemError e = FSManager.FolderCheck(Path.Combine(root, "nothing"));
             Assert.Equal(0, (int)e & 1);
             Assert.NotEqual((FileSystemError)0, e & FileSystemError.NONEXISTENCE);
             Assert.NotEqual((FileSystemError)0, e & FileSystemError.ERR_ERROR_MASK);
-        }
 
-        [Fact]
-        public void FolderCheck_File_IsNotDirectory()
-        {
             string file = Path.Combine(root, "a.txt");
             File.WriteAllText(file, "x");
-            FileSystemError e = FSManager.FolderCheck(file);
+            e = FSManager.FolderCheck(file);
             Assert.Equal(0, (int)e & 1);
             Assert.NotEqual((FileSystemError)0, e & FileSystemError.ERR_NOT_DIRECTORY);
         }

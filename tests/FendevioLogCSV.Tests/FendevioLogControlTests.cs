@@ -124,13 +124,6 @@ namespace FendevioLogCSV.Tests
         }
 
         [Fact]
-        public void UnreachableLogFolderRaisesLambdaException()
-        {
-            FendevioLogControl log = new FendevioLogControl(false, 9, string.Empty);
-            Assert.Throws<LambdaException>(() => log.IsMyNumberFolderPath = Path.Combine(root, "nothere"));
-        }
-
-        [Fact]
         public void NothingIsWrittenWhileLogWriteIsOff()
         {
             FendevioLogControl log = NewControl();

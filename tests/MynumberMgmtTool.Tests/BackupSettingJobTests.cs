@@ -1,10 +1,7 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using System.Xml;
-using Hand.Fendevio.FendevioCipher;
 using Hand.Fendevio.MynumberAdminTool;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTabControl;
@@ -15,15 +12,6 @@ namespace MynumberMgmtTool.Tests
     /// <summary>J12, J13 (バックアップ・リストア) and J19, J20 (各種設定) through FormMenu.</summary>
     public class BackupSettingJobTests
     {
-        /// <summary>A data file as the list reads it: the plaintext &lt;IT&gt; header.</summary>
-        private static string WriteData(string dir, string fileName, string name, string body)
-        {
-            string path = Path.Combine(dir, fileName);
-            File.WriteAllText(path, "<?xml version=\"1.0\" encoding=\"utf-8\"?><MynumberData><IT><X_NOZEISHANM>" + name
-                + "</X_NOZEISHANM><X_Number>0001</X_Number><X_RegistSum>3</X_RegistSum></IT><Data>" + body + "</Data></MynumberData>");
-            return path;
-        }
-
         private static string NewDir(TestEnv env, string prefix)
         {
             string dir = Path.Combine(env.Home, prefix + Guid.NewGuid().ToString("N"));
@@ -31,44 +19,23 @@ namespace MynumberMgmtTool.Tests
             return dir;
         }
 
-        /// <summary>Decrypted log records (TAB-separated fields) under the log folder.</summary>
-        private static List<string[]> LogRecords(string logDir)
-        {
-            var list = new List<string[]>();
-            foreach (string f in Directory.GetFiles(logDir, "*.mlog", SearchOption.AllDirectories))
-            {
-                XmlDocument doc = new XmlDocument();
-                doc.Load(f);
-                byte[] key = CipherUtility.DecryptKey(doc.GetElementsByTagName("Keys")[0].InnerText, "");
-                foreach (XmlNode v in doc.GetElementsByTagName("value"))
-                {
-                    list.Add(CipherUtility.DecryptDataString(v.InnerText, key).Split('\t'));
-                }
-            }
-            return list;
-        }
-
         /// <summary>
-        /// Menu → バックアップ・リストア; the action runs on the open FormBackupRestore (outside the answerer's tick, so the
-        /// messages it raises are answered too), then the form is closed. Other dialogs: the button given (or OK).
+        /// Menu → バックアップ・リストア; the action runs on the open FormBackupRestore, then the form is closed. Other
+        /// dialogs: the button given (or OK).
         /// </summary>
-        private static ModalAnswerer RunBackupRestore(TestEnv env, Action<FormBackupRestore> action, string answer = "OK")
+        private static ModalAnswerer RunBackupRestore(Action<FormBackupRestore> action, string answer = "OK")
         {
-            var ans = new ModalAnswerer(f =>
+            return TestEnv.RunFromMenu("btnBackup", f =>
             {
                 FormBackupRestore br = f as FormBackupRestore;
                 if (br != null)
                 {
-                    br.BeginInvoke((Action)(() => { action(br); br.Close(); }));
-                    return true;
+                    action(br);
+                    return false;
                 }
                 if (!ModalAnswerer.Press(f, answer)) ModalAnswerer.Press(f, "OK");
                 return true;
             });
-            FormMenu menu = TestEnv.StartMenu();
-            TestEnv.Click(TestEnv.Find<Control>(menu, "btnBackup"));
-            menu.Close();
-            return ans;
         }
 
         private static void CheckFile(FormBackupRestore br, string fileName)
@@ -88,11 +55,11 @@ namespace MynumberMgmtTool.Tests
             {
                 string bk = NewDir(env, "h8bk_");
                 string name = "h8_" + Guid.NewGuid().ToString("N") + ".mhotei";
-                string src = WriteData(env.DataDir, name, "山田商店", "new");
-                WriteData(bk, name, "山田商店", "old");
+                string src = TestEnv.MakeData(env.DataDir, name, "pw", "山田商店", "0001", "社員情報|new|||");
+                TestEnv.MakeData(bk, name, "pw", "山田商店", "0001", "社員情報|old|||");
                 env.WriteCommonConfig("<Setting><BackUpDirectory>" + bk + "</BackUpDirectory><BackOption>1</BackOption></Setting>");
 
-                using (var ans = RunBackupRestore(env, br =>
+                using (var ans = RunBackupRestore(br =>
                 {
                     CheckFile(br, name);
                     TestEnv.Click(TestEnv.Find<Control>(br, "btnJikouBK"));
@@ -103,7 +70,7 @@ namespace MynumberMgmtTool.Tests
                 }
                 Assert.Equal(File.ReadAllText(src), File.ReadAllText(Path.Combine(bk, name)));
 
-                string[] rec = LogRecords(env.LogDir).Single(r => r[0] == "17" && r.Any(x => x.Contains(name)));
+                string[] rec = TestEnv.LogRecords(env.LogDir).Single(r => r[0] == "17" && r.Any(x => x.Contains(name)));
                 Assert.Equal("\"" + env.DataDir + "\"", rec[11]);
                 Assert.Equal("\"" + bk + "\"", rec[12]);
                 Assert.Equal("\"成功\"", rec[13]);
@@ -120,10 +87,10 @@ namespace MynumberMgmtTool.Tests
             {
                 string rs = NewDir(env, "h8rs_");
                 string name = "h8_" + Guid.NewGuid().ToString("N") + ".mhotei";
-                string src = WriteData(rs, name, "田中商会", "restore");
+                string src = TestEnv.MakeData(rs, name, "pw", "田中商会", "0001", "社員情報|restore|||");
                 env.WriteCommonConfig("<Setting><RestoreDirectory>" + rs + "</RestoreDirectory></Setting>");
 
-                using (var ans = RunBackupRestore(env, br =>
+                using (var ans = RunBackupRestore(br =>
                 {
                     UltraTabControl tabs = TestEnv.Find<UltraTabControl>(br, "ultraTabControl");
                     tabs.SelectedTab = tabs.Tabs[1];
@@ -136,7 +103,7 @@ namespace MynumberMgmtTool.Tests
                 }
                 Assert.Equal(File.ReadAllText(src), File.ReadAllText(Path.Combine(env.DataDir, name)));
 
-                string[] rec = LogRecords(env.LogDir).Single(r => r[0] == "18" && r.Any(x => x.Contains(name)));
+                string[] rec = TestEnv.LogRecords(env.LogDir).Single(r => r[0] == "18" && r.Any(x => x.Contains(name)));
                 Assert.Equal("\"" + env.DataDir + "\"", rec[11]);
                 Assert.Equal("\"" + rs + "\"", rec[12]);
             }
@@ -150,13 +117,13 @@ namespace MynumberMgmtTool.Tests
             {
                 string bk = NewDir(env, "h8bk_");
                 string name = "h8_" + Guid.NewGuid().ToString("N") + ".mhotei";
-                WriteData(env.DataDir, name, "山田商店", "new");
-                string old = WriteData(bk, name, "山田商店", "old");
+                TestEnv.MakeData(env.DataDir, name, "pw", "山田商店", "0001", "社員情報|new|||");
+                string old = TestEnv.MakeData(bk, name, "pw", "山田商店", "0001", "社員情報|old|||");
                 string before = File.ReadAllText(old);
                 env.WriteCommonConfig("<Setting><BackUpDirectory>" + bk + "</BackUpDirectory><BackOption>2</BackOption></Setting>");
                 string result = null;
 
-                using (var ans = RunBackupRestore(env, br =>
+                using (var ans = RunBackupRestore(br =>
                 {
                     CheckFile(br, name);
                     TestEnv.Click(TestEnv.Find<Control>(br, "btnJikouBK"));
@@ -179,10 +146,10 @@ namespace MynumberMgmtTool.Tests
             using (var env = new TestEnv())
             {
                 string name = "h8_" + Guid.NewGuid().ToString("N") + ".mhotei";
-                WriteData(env.DataDir, name, "山田商店", "new");
+                TestEnv.MakeData(env.DataDir, name, "pw", "山田商店", "0001", "社員情報|new|||");
                 env.WriteCommonConfig("<Setting><BackUpDirectory>" + env.DataDir + "</BackUpDirectory><BackOption>1</BackOption></Setting>");
 
-                using (var ans = RunBackupRestore(env, br =>
+                using (var ans = RunBackupRestore(br =>
                 {
                     CheckFile(br, name);
                     TestEnv.Click(TestEnv.Find<Control>(br, "btnJikouBK"));
@@ -190,7 +157,7 @@ namespace MynumberMgmtTool.Tests
                 {
                     Assert.Contains(ans.Seen, s => s.Contains("同一フォルダにはバックアップできません"));
                 }
-                Assert.DoesNotContain(LogRecords(env.LogDir), r => r[0] == "17" && r.Any(x => x.Contains(name)));
+                Assert.DoesNotContain(TestEnv.LogRecords(env.LogDir), r => r[0] == "17" && r.Any(x => x.Contains(name)));
             }
         }
 
@@ -208,21 +175,17 @@ namespace MynumberMgmtTool.Tests
         /// <summary>Menu → 各種設定; the action runs on the open FormOptionSetting; other dialogs get the button given.</summary>
         private static ModalAnswerer RunSetting(Action<FormOptionSetting> action, string answer = "OK")
         {
-            var ans = new ModalAnswerer(f =>
+            return TestEnv.RunFromMenu("btnSetting", f =>
             {
                 FormOptionSetting fs = f as FormOptionSetting;
                 if (fs != null)
                 {
-                    fs.BeginInvoke((Action)(() => action(fs)));
+                    action(fs);
                     return true;
                 }
                 if (!ModalAnswerer.Press(f, answer)) ModalAnswerer.Press(f, "OK");
                 return true;
             });
-            FormMenu menu = TestEnv.StartMenu();
-            TestEnv.Click(TestEnv.Find<Control>(menu, "btnSetting"));
-            menu.Close();
-            return ans;
         }
 
         // J19: OK stores the password and the display choices in CommonConfig.setting, the data folder in
@@ -252,7 +215,7 @@ namespace MynumberMgmtTool.Tests
                 Assert.Contains("<IsTooltipShow>false</IsTooltipShow>", common);
                 Assert.Contains("<IsUseProxyServer>true</IsUseProxyServer>", common);
                 Assert.Contains("<DataDirectory>" + data2 + "</DataDirectory>", File.ReadAllText(Path.Combine(env.SettingDir, "MynumberConfig.setting")));
-                Assert.Contains(LogRecords(env.LogDir), r => r[0] == "1" && r[14] == "\"" + data2 + "\"");
+                Assert.Contains(TestEnv.LogRecords(env.LogDir), r => r[0] == "1" && r[14] == "\"" + data2 + "\"");
             }
         }
 

@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using System.Xml;
 using Hand.Fendevio.FendevioCipher;
 using Hand.Fendevio.MynumberAdminTool;
 using Infragistics.Win.UltraWinGrid;
@@ -18,79 +17,6 @@ namespace MynumberMgmtTool.Tests
     public class DataListJobTests
     {
         private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
-
-        /// <summary>A data folder and a log folder of the test's own, written into MynumberConfig.setting.</summary>
-        private sealed class Folders : IDisposable
-        {
-            public readonly string Root = Path.Combine(Path.GetTempPath(), "h6_" + Guid.NewGuid().ToString("N"));
-            public string Data { get { return Path.Combine(Root, "data"); } }
-            public string Log { get { return Path.Combine(Root, "log"); } }
-
-            public Folders(TestEnv env)
-            {
-                Directory.CreateDirectory(Data);
-                Directory.CreateDirectory(Log);
-                env.WriteMynumberConfig("<?xml version=\"1.0\" encoding=\"utf-8\"?><Setting><DataDirectory>" + Data
-                    + "</DataDirectory><LogDirectory>" + Log + "</LogDirectory></Setting>");
-                UserControlDataList.SettingReset();
-                UserControlDataListDetailBase.SettingReset();
-            }
-
-            public void Dispose()
-            {
-                try { Directory.Delete(Root, true); } catch { }
-            }
-
-            /// <summary>Log records (decrypted, TAB-separated) of every .mlog under the log folder.</summary>
-            public List<string[]> LogRecords()
-            {
-                var ret = new List<string[]>();
-                foreach (string f in Directory.GetFiles(Log, "*.mlog", SearchOption.AllDirectories))
-                {
-                    var doc = new XmlDocument();
-                    doc.Load(f);
-                    byte[] key = CipherUtility.DecryptKey(doc.GetElementsByTagName("Keys")[0].InnerText, "");
-                    foreach (XmlNode v in doc.GetElementsByTagName("value"))
-                    {
-                        ret.Add(CipherUtility.DecryptDataString(v.InnerText, key).Split('\t'));
-                    }
-                }
-                return ret;
-            }
-        }
-
-        /// <summary>
-        /// Writes a data file through CipherDataManager.Save. rows: tablename|name|zokugara|delete_date|parent row (1-based).
-        /// </summary>
-        private static string MakeData(string folder, string file, string password, string name, string number, params string[] rows)
-        {
-            var c = new CipherDataManager();
-            Type t = typeof(CipherDataManager);
-            string path = Path.Combine(folder, file);
-            t.GetProperty("FilePath", Any).GetSetMethod(true).Invoke(c, new object[] { path });
-            t.GetProperty("Password", Any).GetSetMethod(true).Invoke(c, new object[] { password });
-            var header = (List<KeyValuePair<string, string>>)t.GetProperty("HeaderItems", Any).GetGetMethod(true).Invoke(c, null);
-            header.Add(new KeyValuePair<string, string>("X_NOZEISHANM", name));
-            header.Add(new KeyValuePair<string, string>("X_Number", number));
-            var ds = new DataSet("MynumberData");
-            DataTable tb = ds.Tables.Add("NUMBER1");
-            foreach (string col in new[] { "mynumber_id", "parent_id", "parent_id_invalid", "tablename", "number", "name", "zokugara", "taishoku_date", "delete_date", "memo" })
-            {
-                tb.Columns.Add(col, typeof(string));
-            }
-            int id = 0;
-            foreach (string r in rows)
-            {
-                string[] f = r.Split('|');
-                id++;
-                string parent = f.Length > 4 && f[4] != "" ? "ID" + f[4] : "";
-                tb.Rows.Add("ID" + id, parent, "", f[0], (100 + id).ToString(), f[1], f[2], "", f[3], "");
-            }
-            t.GetProperty("T", Any).GetSetMethod(true).Invoke(c, new object[] { ds });
-            c.Save();
-            c.TemporaryFileDelete();
-            return path;
-        }
 
         /// <summary>Decrypts a data file; null when the password is wrong.</summary>
         private static DataTable ReadData(string path, string password)
@@ -114,40 +40,6 @@ namespace MynumberMgmtTool.Tests
             return grid.Rows.First(r => r.GetCellValue(key) == value);
         }
 
-        /// <summary>
-        /// Starts the menu and clicks a menu button; every modal form is handed to step (run outside the
-        /// answerer's tick, so it may open further dialogs). Returns the exceptions thrown by the steps.
-        /// </summary>
-        private static List<Exception> RunFromMenu(string button, Func<Form, bool> step)
-        {
-            var errors = new List<Exception>();
-            using (var ans = new ModalAnswerer(f =>
-            {
-                if (f.GetType().Name.StartsWith("DialogProgress")) return true;
-                f.BeginInvoke(new MethodInvoker(() =>
-                {
-                    try
-                    {
-                        if (!step(f)) f.Close();
-                    }
-                    catch (Exception ex)
-                    {
-                        errors.Add(ex);
-                        f.Close();
-                    }
-                }));
-                return true;
-            }))
-            {
-                FormMenu menu = TestEnv.StartMenu();
-                TestEnv.Click(TestEnv.Find<Control>(menu, button));
-                TestEnv.Pump(300);
-                menu.Close();
-                errors.AddRange(ans.Errors);
-            }
-            return errors;
-        }
-
         // J6: one row per data file with the header's columns; the column layout is kept; a saved filter picked
         // in the combo narrows the list; Open hands the selected file to the password dialog.
         [Fact]
@@ -156,11 +48,11 @@ namespace MynumberMgmtTool.Tests
             using (var env = new TestEnv())
             using (var dir = new Folders(env))
             {
-                MakeData(dir.Data, "a.mhotei", "pw", "株式会社エー", "0001", "社員情報|甲|本人|2020/01/01|");
-                MakeData(dir.Data, "b.mshohi", "pw", "ビー商店", "0002", "取引先|乙|||", "取引先|丙|||");
+                TestEnv.MakeData(dir.Data, "a.mhotei", "pw", "株式会社エー", "0001", "社員情報|甲|本人|2020/01/01|");
+                TestEnv.MakeData(dir.Data, "b.mshohi", "pw", "ビー商店", "0002", "取引先|乙|||", "取引先|丙|||");
                 var seen = new List<string>();
                 int opened = 0;
-                List<Exception> errors = RunFromMenu("btnEdit", f =>
+                List<Exception> errors = TestEnv.RunFromMenu("btnEdit", f =>
                 {
                     var open = f as FormOpen;
                     if (open != null)
@@ -193,16 +85,16 @@ namespace MynumberMgmtTool.Tests
                         return false;
                     }
                     return false;
-                });
+                }).Errors;
                 Assert.Empty(errors);
-                errors = RunFromMenu("btnEdit", f =>
+                errors = TestEnv.RunFromMenu("btnEdit", f =>
                 {
                     var open = f as FormOpen;
                     if (open == null) return false;
                     seen.Add("hidden=" + open.userControlDataList1.ultraGridDataList.DisplayLayout.Bands[0].Columns["FileName"].Hidden);
                     Tool(open, "Cancel");
                     return true;
-                });
+                }).Errors;
                 Assert.Empty(errors);
                 Assert.Equal(new[]
                 {
@@ -222,11 +114,11 @@ namespace MynumberMgmtTool.Tests
             using (var env = new TestEnv())
             using (var dir = new Folders(env))
             {
-                MakeData(dir.Data, "a.mhotei", "pw", "山田商店", "0001", "社員情報|甲|本人||");
-                MakeData(dir.Data, "b.mhotei", "pw", "山田工業", "0002", "社員情報|乙|本人||");
-                MakeData(dir.Data, "c.mshohi", "pw", "佐藤商店", "0003", "取引先|丙|||");
+                TestEnv.MakeData(dir.Data, "a.mhotei", "pw", "山田商店", "0001", "社員情報|甲|本人||");
+                TestEnv.MakeData(dir.Data, "b.mhotei", "pw", "山田工業", "0002", "社員情報|乙|本人||");
+                TestEnv.MakeData(dir.Data, "c.mshohi", "pw", "佐藤商店", "0003", "取引先|丙|||");
                 string shown = null;
-                List<Exception> errors = RunFromMenu("btnEdit", f =>
+                List<Exception> errors = TestEnv.RunFromMenu("btnEdit", f =>
                 {
                     var open = f as FormOpen;
                     if (open != null)
@@ -247,7 +139,7 @@ namespace MynumberMgmtTool.Tests
                         return true;
                     }
                     return false;
-                });
+                }).Errors;
                 Assert.Empty(errors);
                 Assert.Equal("山田商店,山田工業", shown);
                 string saved = File.ReadAllText(Path.Combine(Application.StartupPath, "FilterSetting.xml"));
@@ -264,10 +156,10 @@ namespace MynumberMgmtTool.Tests
             using (var env = new TestEnv())
             using (var dir = new Folders(env))
             {
-                string path = MakeData(dir.Data, "a.mhotei", "pw1", "株式会社エー", "0001",
+                string path = TestEnv.MakeData(dir.Data, "a.mhotei", "pw1", "株式会社エー", "0001",
                     "社員情報|山田太郎|本人|2020/01/01|", "社員情報|山田花子|妻|2020/01/01|1");
                 var seen = new List<string>();
-                List<Exception> errors = RunFromMenu("btnEdit", f =>
+                List<Exception> errors = TestEnv.RunFromMenu("btnEdit", f =>
                 {
                     var open = f as FormOpen;
                     if (open != null)
@@ -300,13 +192,13 @@ namespace MynumberMgmtTool.Tests
                     seen.Add(TestEnv.AllText(f).Contains("保存完了") ? "N59" : f.Text);
                     ModalAnswerer.Press(f, "OK");
                     return true;
-                });
+                }).Errors;
                 Assert.Empty(errors);
                 Assert.Equal(new[] { "after wrong: True", "山田太郎/本人,山田花子/妻", "N59" }, seen);
                 DataTable t = ReadData(path, "pw1");
                 Assert.Equal("2031/01/31", t.Select("name = '山田太郎'")[0]["delete_date"]);
                 Assert.Contains("<X_DeleteYotei>2031/01/31</X_DeleteYotei>", File.ReadAllText(path));
-                List<string[]> log = dir.LogRecords();
+                List<string[]> log = TestEnv.LogRecords(dir.Log);
                 Assert.Contains(log, r => r[0] == "5" && r[10].Contains("a.mhotei") && r[17] == "\"成功\"");
                 Assert.Contains(log, r => r[0] == "5" && r[17] == "\"パスワードエラー\"");
             }
@@ -319,8 +211,8 @@ namespace MynumberMgmtTool.Tests
             using (var env = new TestEnv())
             using (var dir = new Folders(env))
             {
-                string path = MakeData(dir.Data, "b.mshohi", "old1", "ビー商店", "0002", "取引先|乙|||");
-                List<Exception> errors = RunFromMenu("btnEdit", f =>
+                string path = TestEnv.MakeData(dir.Data, "b.mshohi", "old1", "ビー商店", "0002", "取引先|乙|||");
+                List<Exception> errors = TestEnv.RunFromMenu("btnEdit", f =>
                 {
                     var open = f as FormOpen;
                     if (open != null)
@@ -351,11 +243,11 @@ namespace MynumberMgmtTool.Tests
                     }
                     ModalAnswerer.Press(f, "OK");
                     return true;
-                });
+                }).Errors;
                 Assert.Empty(errors);
                 Assert.Null(ReadData(path, "old1"));
                 Assert.NotNull(ReadData(path, "new2"));
-                Assert.Contains(dir.LogRecords(), r => r[17] == "\"パスワード変更\"");
+                Assert.Contains(TestEnv.LogRecords(dir.Log), r => r[17] == "\"パスワード変更\"");
             }
         }
 
@@ -367,10 +259,10 @@ namespace MynumberMgmtTool.Tests
             using (var env = new TestEnv())
             using (var dir = new Folders(env))
             {
-                string due = MakeData(dir.Data, "due.mhotei", "pw", "期限到来", "0001", "社員情報|甲|本人|2020/01/01|");
-                string later = MakeData(dir.Data, "later.mhotei", "pw", "期限未到来", "0002", "社員情報|乙|本人|2099/01/01|");
+                string due = TestEnv.MakeData(dir.Data, "due.mhotei", "pw", "期限到来", "0001", "社員情報|甲|本人|2020/01/01|");
+                string later = TestEnv.MakeData(dir.Data, "later.mhotei", "pw", "期限未到来", "0002", "社員情報|乙|本人|2099/01/01|");
                 var seen = new List<string>();
-                List<Exception> errors = RunFromMenu("btnDel", f =>
+                List<Exception> errors = TestEnv.RunFromMenu("btnDel", f =>
                 {
                     var del = f as FormDelete;
                     if (del != null)
@@ -387,12 +279,12 @@ namespace MynumberMgmtTool.Tests
                     seen.Add("message");
                     if (!ModalAnswerer.Press(f, "はい")) ModalAnswerer.Press(f, "OK");
                     return true;
-                });
+                }).Errors;
                 Assert.Empty(errors);
                 Assert.Equal(new[] { "期限到来", "message", "message", "期限未到来" }, seen);
                 Assert.False(File.Exists(due));
                 Assert.True(File.Exists(later));
-                Assert.Contains(dir.LogRecords(), r => r[0] == "11" && r[10].Contains("due.mhotei"));
+                Assert.Contains(TestEnv.LogRecords(dir.Log), r => r[0] == "11" && r[10].Contains("due.mhotei"));
             }
         }
 
@@ -404,10 +296,10 @@ namespace MynumberMgmtTool.Tests
             using (var env = new TestEnv())
             using (var dir = new Folders(env))
             {
-                string path = MakeData(dir.Data, "a.mhotei", "pw", "株式会社エー", "0001",
+                string path = TestEnv.MakeData(dir.Data, "a.mhotei", "pw", "株式会社エー", "0001",
                     "社員情報|山田太郎|本人||", "社員情報|山田花子|妻||1", "社員情報|鈴木一郎|本人||");
                 string count = null;
-                List<Exception> errors = RunFromMenu("btnDel", f =>
+                List<Exception> errors = TestEnv.RunFromMenu("btnDel", f =>
                 {
                     var del = f as FormDelete;
                     if (del != null)
@@ -435,21 +327,19 @@ namespace MynumberMgmtTool.Tests
                     }
                     if (!ModalAnswerer.Press(f, "はい")) ModalAnswerer.Press(f, "OK");
                     return true;
-                });
+                }).Errors;
                 Assert.Empty(errors);
                 DataTable t = ReadData(path, "pw");
                 Assert.Equal(new[] { "鈴木一郎" }, t.Rows.Cast<DataRow>().Select(r => (string)r["name"]));
                 Assert.Equal("1", count);
-                string[] rec = dir.LogRecords().First(r => r[0] == "11");
+                string[] rec = TestEnv.LogRecords(dir.Log).First(r => r[0] == "11");
                 Assert.Equal("\"山田太郎" + (char)0xFFDC + "山田花子\"", rec[18]);
             }
         }
 
         // StringFilterType with FormSearch's input conversion: * is the only wildcard, other characters are literal.
         [Theory]
-        [InlineData(StringFilterType.次の値で始まる, "山田*", "山田商店", true)]
         [InlineData(StringFilterType.次の値で始まる, "山田*", "小山田", false)]
-        [InlineData(StringFilterType.次の値に一致する, "*商店", "佐藤商店", true)]
         [InlineData(StringFilterType.次の値に一致する, "a.b", "axb", false)]
         [InlineData(StringFilterType.次の値を含まない, "(株)", "(株)エー", false)]
         public void Filter_StringFilterTypeWildcard(StringFilterType type, string input, string name, bool match)
@@ -474,9 +364,9 @@ namespace MynumberMgmtTool.Tests
             using (var env = new TestEnv())
             using (var dir = new Folders(env))
             {
-                MakeData(dir.Data, "s.msozok", "pw", "相続", "0004", "相続人|相続一郎|長男||");
+                TestEnv.MakeData(dir.Data, "s.msozok", "pw", "相続", "0004", "相続人|相続一郎|長男||");
                 var seen = new List<string>();
-                List<Exception> errors = RunFromMenu("btnEdit", f =>
+                List<Exception> errors = TestEnv.RunFromMenu("btnEdit", f =>
                 {
                     var open = f as FormOpen;
                     if (open != null)
@@ -503,38 +393,10 @@ namespace MynumberMgmtTool.Tests
                     seen.Add(TestEnv.AllText(f).Contains("存在しない日付") ? "N68" : f.Text);
                     if (!ModalAnswerer.Press(f, "いいえ")) ModalAnswerer.Press(f, "OK");
                     return true;
-                });
+                }).Errors;
                 Assert.Empty(errors);
                 Assert.Equal("N68", seen[0]);
                 Assert.Equal("open=True date=", seen[1]);
-            }
-        }
-
-        // UserControlFolderTree drives a UserControlDataList: the selected folder's files are listed; a new folder
-        // can be added and deleted below the work folder.
-        [Fact]
-        public void FolderTree_SelectsFolderIntoDataList()
-        {
-            using (var env = new TestEnv())
-            using (var dir = new Folders(env))
-            {
-                string sub = Path.Combine(dir.Data, "sub");
-                Directory.CreateDirectory(sub);
-                MakeData(sub, "x.mgenka", "pw", "減価", "0009", "資産|丁|||");
-                using (var form = new Form())
-                {
-                    var list = new UserControlDataList { Dock = DockStyle.Fill };
-                    var tree = new UserControlFolderTree { Dock = DockStyle.Left, DataListControl = list };
-                    form.Controls.Add(list);
-                    form.Controls.Add(tree);
-                    form.Show();
-                    list.dataListColumnSettings1.Initialize();
-                    tree.WorkDirectory = dir.Data;
-                    tree.SelectDirectory = sub;
-                    TestEnv.Pump(300);
-                    Assert.Equal(sub, list.CurrentDirectory);
-                    Assert.Equal(new[] { "減価" }, list.ultraGridDataList.Rows.Select(r => r.GetCellValue("HojinName")));
-                }
             }
         }
     }

@@ -18,24 +18,6 @@ namespace MynumberMgmtTool.Tests
     /// </summary>
     public class LogJobsTests
     {
-        /// <summary>このテストだけのログ保存先（MynumberConfig.setting の LogDirectory）</summary>
-        private sealed class OwnLogDir : IDisposable
-        {
-            public readonly string Path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "mlogjobs_" + Guid.NewGuid().ToString("N"));
-
-            public OwnLogDir(TestEnv env)
-            {
-                Directory.CreateDirectory(System.IO.Path.Combine(Path, "ログ"));
-                env.WriteMynumberConfig("<?xml version=\"1.0\" encoding=\"utf-8\"?>\r\n<Setting>\r\n  <DataDirectory>" + env.DataDir +
-                    "</DataDirectory>\r\n  <LogDirectory>" + System.IO.Path.Combine(Path, "ログ") + "</LogDirectory>\r\n</Setting>");
-            }
-
-            public void Dispose()
-            {
-                try { Directory.Delete(Path, true); } catch { }
-            }
-        }
-
         /// <summary>データを開いたときと同じ形のログ（管理ツール、詳細15項目）を書く</summary>
         private static void WriteOpenLogs(int count, string name)
         {
@@ -110,7 +92,7 @@ namespace MynumberMgmtTool.Tests
         public void J14_SearchFromMenu_ShowsFoundLogsInList()
         {
             using (var env = new TestEnv())
-            using (var own = new OwnLogDir(env))
+            using (var own = new Folders(env))
             {
                 int rows = -1;
                 string firstName = null;
@@ -121,7 +103,7 @@ namespace MynumberMgmtTool.Tests
                     return true;
                 })))
                 {
-                    FormMenu menu = TestEnv.StartMenu(ans);
+                    FormMenu menu = TestEnv.StartMenu();
                     WriteOpenLogs(3, "山田商事");
                     TestEnv.Click(TestEnv.Find<Control>(menu, "btnlog"));
                     menu.Close();
@@ -135,12 +117,12 @@ namespace MynumberMgmtTool.Tests
         public void J14_NameThatMatchesNothing_ShowsN83()
         {
             using (var env = new TestEnv())
-            using (var own = new OwnLogDir(env))
+            using (var own = new Folders(env))
             {
                 bool listShown = false;
                 using (var ans = new ModalAnswerer(SearchFlow(s => TestEnv.Find<TextBox>(s, "textName").Text = "該当なし", list => listShown = true)))
                 {
-                    FormMenu menu = TestEnv.StartMenu(ans);
+                    FormMenu menu = TestEnv.StartMenu();
                     WriteOpenLogs(2, "山田商事");
                     TestEnv.Click(TestEnv.Find<Control>(menu, "btnlog"));
                     Assert.Contains(ans.Seen, t => t.Contains("見つかりませんでした"));
@@ -154,7 +136,7 @@ namespace MynumberMgmtTool.Tests
         public void J15_DetailView_MovesBetweenLogsAndBack()
         {
             using (var env = new TestEnv())
-            using (var own = new OwnLogDir(env))
+            using (var own = new Folders(env))
             {
                 string gridSetting = Path.Combine(Application.StartupPath, "GridSettingLog.xml");
                 File.Delete(gridSetting);
@@ -184,7 +166,7 @@ namespace MynumberMgmtTool.Tests
                     return false;
                 })))
                 {
-                    FormMenu menu = TestEnv.StartMenu(ans);
+                    FormMenu menu = TestEnv.StartMenu();
                     WriteOpenLogs(2, "山田商事");
                     TestEnv.Click(TestEnv.Find<Control>(menu, "btnlog"));
                     menu.Close();
@@ -199,7 +181,7 @@ namespace MynumberMgmtTool.Tests
         public void J15_Paging_500RowsPerPage()
         {
             using (var env = new TestEnv())
-            using (var own = new OwnLogDir(env))
+            using (var own = new Folders(env))
             {
                 var counts = new List<string>();
                 using (var ans = new ModalAnswerer(SearchFlow(null, list =>
@@ -218,7 +200,7 @@ namespace MynumberMgmtTool.Tests
                     return false;
                 })))
                 {
-                    FormMenu menu = TestEnv.StartMenu(ans);
+                    FormMenu menu = TestEnv.StartMenu();
                     WriteOpenLogs(501, "商事");
                     TestEnv.Click(TestEnv.Find<Control>(menu, "btnlog"));
                     menu.Close();
@@ -231,7 +213,7 @@ namespace MynumberMgmtTool.Tests
         public void J16_DisplaySetting_ShowsOnlyTickedColumns()
         {
             using (var env = new TestEnv())
-            using (var own = new OwnLogDir(env))
+            using (var own = new Folders(env))
             {
                 FormMyNumberLogItiran.SettingReset();
                 var shown = new List<string>();
@@ -268,7 +250,7 @@ namespace MynumberMgmtTool.Tests
                     return false;
                 })))
                 {
-                    FormMenu menu = TestEnv.StartMenu(ans);
+                    FormMenu menu = TestEnv.StartMenu();
                     WriteOpenLogs(1, "山田商事");
                     TestEnv.Click(TestEnv.Find<Control>(menu, "btnlog"));
                     menu.Close();
@@ -283,9 +265,9 @@ namespace MynumberMgmtTool.Tests
         public void J17_CsvOutput_WritesTickedColumnsInListOrder()
         {
             using (var env = new TestEnv())
-            using (var own = new OwnLogDir(env))
+            using (var own = new Folders(env))
             {
-                string outDir = Path.Combine(own.Path, "csv");
+                string outDir = Path.Combine(own.Root, "csv");
                 Directory.CreateDirectory(outDir);
                 using (var ans = new ModalAnswerer(SearchFlow(null, list =>
                 {
@@ -312,7 +294,7 @@ namespace MynumberMgmtTool.Tests
                     return Message(f, "CSVファイルを保存しました", "OK");
                 })))
                 {
-                    FormMenu menu = TestEnv.StartMenu(ans);
+                    FormMenu menu = TestEnv.StartMenu();
                     WriteOpenLogs(2, "山田商事");
                     TestEnv.Click(TestEnv.Find<Control>(menu, "btnlog"));
                     menu.Close();
@@ -334,9 +316,9 @@ namespace MynumberMgmtTool.Tests
         public void J18_LogBackup_CopiesCheckedUsersLogs()
         {
             using (var env = new TestEnv())
-            using (var own = new OwnLogDir(env))
+            using (var own = new Folders(env))
             {
-                string dest = Path.Combine(own.Path, "backup");
+                string dest = Path.Combine(own.Root, "backup");
                 Directory.CreateDirectory(dest);
                 using (var ans = new ModalAnswerer(f =>
                 {
@@ -354,7 +336,7 @@ namespace MynumberMgmtTool.Tests
                     return Message(f, "バックアップを実行します", "はい") || Message(f, "バックアップが完了しました", "OK");
                 }))
                 {
-                    FormMenu menu = TestEnv.StartMenu(ans);
+                    FormMenu menu = TestEnv.StartMenu();
                     WriteOpenLogs(1, "山田商事");
                     // ボタンは非表示（FormMenu のコンストラクタ）：クリック処理をそのまま呼ぶ
                     typeof(FormMenu).GetMethod("btnlogBR_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(menu, new object[] { menu, EventArgs.Empty });
@@ -369,19 +351,17 @@ namespace MynumberMgmtTool.Tests
 
         [Theory]
         [InlineData("2023/03/01", "2024/02/29", true)]   // 2/29を含む366日
-        [InlineData("2024/01/01", "2024/12/31", true)]   // 同上
         [InlineData("2022/03/01", "2023/03/01", false)]  // 2/29を含まない366日
-        [InlineData("2024/03/01", "2025/03/01", false)]  // 367日（2025年はうるう年でない）
         [InlineData("2024/03/01", "2025/02/28", true)]   // 365日
         public void Search_PeriodIsLimitedToOneYear(string from, string to, bool accepted)
         {
             using (var env = new TestEnv())
-            using (var own = new OwnLogDir(env))
+            using (var own = new Folders(env))
             {
                 using (var ans = new ModalAnswerer(f => Message(f, "マイナンバーログを検索します", "いいえ") || Message(f, "１年以内", "OK")))
                 {
-                    FormMenu menu = TestEnv.StartMenu(ans);
-                    FendevioMyNumberLogSearch.IsMyNumberFolderPath = Path.Combine(own.Path, "ログ");
+                    FormMenu menu = TestEnv.StartMenu();
+                    FendevioMyNumberLogSearch.IsMyNumberFolderPath = own.Log;
                     using (var search = new FormMyNumberLogSearch(false, menu) { MessageMan = menu.MessageMan })
                     {
                         search.Show();

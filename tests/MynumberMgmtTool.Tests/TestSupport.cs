@@ -1,10 +1,13 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
+using System.Xml;
+using Hand.Fendevio.FendevioCipher;
 using Hand.Fendevio.MynumberAdminTool;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
@@ -18,6 +21,7 @@ namespace MynumberMgmtTool.Tests
     /// </summary>
     public sealed class TestEnv : IDisposable
     {
+        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
         public string SettingDir { get; }
         public string Home { get; }
         public string DataDir { get; }
@@ -88,6 +92,11 @@ namespace MynumberMgmtTool.Tests
             {
                 if (!before.Contains(f)) try { File.Delete(f); } catch { }
             }
+            // and the layouts and filters the screens keep beside the exe (here the test host's folder)
+            foreach (string f in Directory.GetFiles(Application.StartupPath, "GridSetting*.xml").Concat(Directory.GetFiles(Application.StartupPath, "FilterSetting.xml")))
+            {
+                try { File.Delete(f); } catch { }
+            }
             ConfigManager.GetInstance().Load();
         }
 
@@ -100,10 +109,74 @@ namespace MynumberMgmtTool.Tests
             return menu;
         }
 
-        /// <summary>Same; the answerer (already running) takes the start-up dialogs.</summary>
-        public static FormMenu StartMenu(ModalAnswerer answerer, int ms = 1500)
+        /// <summary>
+        /// Starts the menu and clicks a menu button; every modal form is handed to step (false = close it), progress
+        /// dialogs are left to their worker. Returns the answerer for its Seen and Errors.
+        /// </summary>
+        public static ModalAnswerer RunFromMenu(string button, Func<Form, bool> step)
         {
-            return StartMenu(ms);
+            using (var ans = new ModalAnswerer(f =>
+            {
+                if (!f.GetType().Name.StartsWith("DialogProgress") && !step(f)) f.Close();
+                return true;
+            }))
+            {
+                FormMenu menu = StartMenu();
+                Click(Find<Control>(menu, button));
+                Pump(300);
+                menu.Close();
+                return ans;
+            }
+        }
+
+        /// <summary>
+        /// Writes a data file through CipherDataManager.Save. rows: tablename|name|zokugara|delete_date|parent row (1-based).
+        /// </summary>
+        public static string MakeData(string folder, string file, string password, string name, string number, params string[] rows)
+        {
+            var c = new CipherDataManager();
+            Type t = typeof(CipherDataManager);
+            string path = Path.Combine(folder, file);
+            t.GetProperty("FilePath", Any).GetSetMethod(true).Invoke(c, new object[] { path });
+            t.GetProperty("Password", Any).GetSetMethod(true).Invoke(c, new object[] { password });
+            var header = (List<KeyValuePair<string, string>>)t.GetProperty("HeaderItems", Any).GetGetMethod(true).Invoke(c, null);
+            header.Add(new KeyValuePair<string, string>("X_NOZEISHANM", name));
+            header.Add(new KeyValuePair<string, string>("X_Number", number));
+            var ds = new DataSet("MynumberData");
+            DataTable tb = ds.Tables.Add("NUMBER1");
+            foreach (string col in new[] { "mynumber_id", "parent_id", "parent_id_invalid", "tablename", "number", "name", "zokugara", "taishoku_date", "delete_date", "memo" })
+            {
+                tb.Columns.Add(col, typeof(string));
+            }
+            int id = 0;
+            foreach (string r in rows)
+            {
+                string[] f = r.Split('|');
+                id++;
+                string parent = f.Length > 4 && f[4] != "" ? "ID" + f[4] : "";
+                tb.Rows.Add("ID" + id, parent, "", f[0], (100 + id).ToString(), f[1], f[2], "", f[3], "");
+            }
+            t.GetProperty("T", Any).GetSetMethod(true).Invoke(c, new object[] { ds });
+            c.Save();
+            c.TemporaryFileDelete();
+            return path;
+        }
+
+        /// <summary>Log records (decrypted, TAB-separated) of every .mlog under the log folder.</summary>
+        public static List<string[]> LogRecords(string logDir)
+        {
+            var ret = new List<string[]>();
+            foreach (string f in Directory.GetFiles(logDir, "*.mlog", SearchOption.AllDirectories))
+            {
+                var doc = new XmlDocument();
+                doc.Load(f);
+                byte[] key = CipherUtility.DecryptKey(doc.GetElementsByTagName("Keys")[0].InnerText, "");
+                foreach (XmlNode v in doc.GetElementsByTagName("value"))
+                {
+                    ret.Add(CipherUtility.DecryptDataString(v.InnerText, key).Split('\t'));
+                }
+            }
+            return ret;
         }
 
         public static void Pump(int ms = 300)
@@ -151,6 +224,29 @@ namespace MynumberMgmtTool.Tests
                 sb.Append("\n").Append(AllText(c));
             }
             return sb.ToString();
+        }
+    }
+
+    /// <summary>A data folder and a log folder of the test's own, written into MynumberConfig.setting.</summary>
+    public sealed class Folders : IDisposable
+    {
+        public readonly string Root = Path.Combine(Path.GetTempPath(), "h6_" + Guid.NewGuid().ToString("N"));
+        public string Data { get { return Path.Combine(Root, "data"); } }
+        public string Log { get { return Path.Combine(Root, "log"); } }
+
+        public Folders(TestEnv env)
+        {
+            Directory.CreateDirectory(Data);
+            Directory.CreateDirectory(Log);
+            env.WriteMynumberConfig("<?xml version=\"1.0\" encoding=\"utf-8\"?><Setting><DataDirectory>" + Data
+                + "</DataDirectory><LogDirectory>" + Log + "</LogDirectory></Setting>");
+            UserControlDataList.SettingReset();
+            UserControlDataListDetailBase.SettingReset();
+        }
+
+        public void Dispose()
+        {
+            try { Directory.Delete(Root, true); } catch { }
         }
     }
 
