@@ -535,6 +535,8 @@ namespace Hand.Fendevio.MynumberAdminTool
                     continue;
                 }
                 var detail = Utility.MyNumberLogDetailCommon( this.ultraGridDataList, rows[i] );
+                // データ毎の削除は削除者の一覧（13 番目以降）を持たない
+                Array.Resize( ref detail, 13 );
                 this.ExecWriteMLog( FendevioMyNumberLogType.Delete, detail );
             }
         }

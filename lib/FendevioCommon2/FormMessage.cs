@@ -171,6 +171,19 @@ namespace Hand.Fendevio.FendevioCommon2
         protected override void OnShown(EventArgs e)
         {
             base.OnShown(e);
+            // TextBox 自身の折り返しが測ったより多い時(Mono など)は、最後の行まで見えるように広げる
+            if (textBoxDetail.Visible)
+            {
+                int need = textBoxDetail.GetPositionFromCharIndex(textBoxDetail.TextLength - 1).Y + textBoxDetail.Font.Height * 2;
+                int grow = Math.Min(DETAIL_HEIGHT_MAX, need) - textBoxDetail.Height;
+                if (need > DETAIL_HEIGHT_MAX) textBoxDetail.ScrollBars = ScrollBars.Vertical;
+                if (grow > 0)
+                {
+                    textBoxDetail.Height += grow;
+                    checkBoxMessage.Top += grow;
+                    this.Height += grow;
+                }
+            }
             if (this.ActiveControl != null) this.ActiveControl.Focus();
         }
 

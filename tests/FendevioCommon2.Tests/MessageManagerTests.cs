@@ -49,20 +49,26 @@ namespace FendevioCommon2.Tests
         {
             MessageManager mm = CreateManager();
             string title = null, detail = null;
+            bool lastLineShown = false;
+            // a detail line long enough to wrap in the box
+            string reason = "フォルダが存在しません。確認してから、もう一度操作を行ってください。 フォルダ名  ：/root/とても長いフォルダ名/さらに長いサブフォルダ名/もっと深いフォルダ";
             Timer t = DialogHelper.Answer("FormMessage", f =>
             {
                 title = f.Text;
                 detail = DialogHelper.TextOf(f, "textBoxDetail");
+                TextBox box = (TextBox)f.Controls.Find("textBoxDetail", true)[0];
+                lastLineShown = box.GetPositionFromCharIndex(box.TextLength - 1).Y + box.Font.Height <= box.Height;
                 DialogHelper.ButtonWithText(f, "キャンセル").PerformClick();
                 return true;
             });
-            string result = mm.MessageShow("N70", @"C:\データ", "フォルダが存在しません。");
+            string result = mm.MessageShow("N70", @"C:\データ", reason);
             t.Dispose();
 
             Assert.Equal("N70Cancel", result);
             Assert.Equal(@"C:\データエラー", title);
             // <2> has no argument and becomes ""
-            Assert.Equal("「 C:\\データ 」の\r\nフォルダが存在しません。\r\n終わり", detail);
+            Assert.Equal("「 C:\\データ 」の\r\n" + reason + "\r\n終わり", detail);
+            Assert.True(lastLineShown);
         }
 
         [Fact]

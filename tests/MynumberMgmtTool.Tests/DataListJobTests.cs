@@ -182,7 +182,12 @@ namespace MynumberMgmtTool.Tests
                     {
                         UltraGrid grid = TestEnv.Find<UltraGrid>(detail, "ultraGridDataList");
                         seen.Add(string.Join(",", grid.Rows.Select(r => r.GetCellValue("Shimei") + "/" + r.GetCellValue("Zokugara"))));
-                        // the first row's 削除予定日 is in edit mode (FormOpenDetailBase_Shown): type into its editor
+                        // row 1 shows its first column (no stray editor emptied it); leaving the editor unchanged changes nothing
+                        seen.Add(((DataGridView)grid).Rows[0].Cells["Tyohyo"].Value + "/" + grid.Rows[0].GetCellValue("Tyohyo"));
+                        grid.UpdateData();
+                        seen.Add("save " + TestEnv.Find<Control>(detail, "buttonSave").Enabled);
+                        // the first row's 削除予定日 is the active cell (FormOpenDetailBase_Shown): type into its editor
+                        grid.PerformAction(UltraGridAction.EnterEditMode);
                         grid.EditingControl.Text = "2031/01/31";
                         Row(grid, "Shimei", "山田花子").Cells["DeleteDate"].Value = "2032/02/29";
                         TestEnv.Click(TestEnv.Find<Control>(detail, "buttonSave"));
@@ -194,7 +199,7 @@ namespace MynumberMgmtTool.Tests
                     return true;
                 }).Errors;
                 Assert.Empty(errors);
-                Assert.Equal(new[] { "after wrong: True", "山田太郎/本人,山田花子/妻", "N59" }, seen);
+                Assert.Equal(new[] { "after wrong: True", "山田太郎/本人,山田花子/妻", "社員情報/社員情報", "save False", "N59" }, seen);
                 DataTable t = ReadData(path, "pw1");
                 Assert.Equal("2031/01/31", t.Select("name = '山田太郎'")[0]["delete_date"]);
                 Assert.Contains("<X_DeleteYotei>2031/01/31</X_DeleteYotei>", File.ReadAllText(path));
@@ -284,7 +289,8 @@ namespace MynumberMgmtTool.Tests
                 Assert.Equal(new[] { "期限到来", "message", "message", "期限未到来" }, seen);
                 Assert.False(File.Exists(due));
                 Assert.True(File.Exists(later));
-                Assert.Contains(TestEnv.LogRecords(dir.Log), r => r[0] == "11" && r[10].Contains("due.mhotei"));
+                // a whole file's deletion names the file but no deleted people (fields 17 and 18 of a Delete record)
+                Assert.Contains(TestEnv.LogRecords(dir.Log), r => r[0] == "11" && r[10].Contains("due.mhotei") && r.Length == 17);
             }
         }
 
