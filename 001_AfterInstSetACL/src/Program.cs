@@ -193,7 +193,7 @@ namespace AfterInstSetACL
                     FileInfo fi = new FileInfo(Path.Combine(Path_, "CommonConfig.setting"));
                     if (!fi.Exists)
                     {
-                        fi.Create();
+                        fi.Create().Close();
                     }
 
                     fi = new FileInfo(Path.Combine(Path_, "MynumberConfig.setting"));
@@ -213,7 +213,7 @@ namespace AfterInstSetACL
                     fi = new FileInfo(Path.Combine(Path_, "Master.xml"));
                     if (!fi.Exists)
                     {
-                        fi.Create();
+                        fi.Create().Close();
                     }
 
                     string PathData_ = string.Empty;

@@ -29,10 +29,11 @@ namespace AfterInstSetACL_SQLite {
                 foreach (String dir in dirs) {
                     String srcNet = Path.Combine(dir, from + "_SQLite.Interop.dll");
                     String dstNet = Path.Combine(dir, "SQLite.Interop.dll");
-                    // The active library is removed only when a replacement exists, so a folder
-                    // without the source file keeps its current library.
+                    // When a replacement exists, a stale copy under the other variant's name is
+                    // removed, so the active library can be renamed to it below; a folder without
+                    // the source file keeps its current library.
                     if (File.Exists(dstNet) && File.Exists(srcNet)) {
-                        File.Delete(dstNet);
+                        File.Delete(Path.Combine(dir, to + "_SQLite.Interop.dll"));
                     }
                     if (File.Exists(srcNet)) {
                         if (File.Exists(dstNet)) {

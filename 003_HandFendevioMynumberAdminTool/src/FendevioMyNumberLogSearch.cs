@@ -241,7 +241,7 @@ namespace Hand.Fendevio.MynumberAdminTool
 
                         //自分のユーザーだけ表示する場合はユーザー名で絞込
                         DirectoryInfo[] dirPersons = DI.GetDirectories(user_);
-                        int dirCntPerPer = 50 / dirPersons.Length;
+                        int dirCntPerPer = dirPersons.Length == 0 ? 0 : 50 / dirPersons.Length;
                         int dirCntNow = 0;
 
                         for (int personIndex = 0; personIndex < dirPersons.Length; personIndex++)
@@ -296,7 +296,7 @@ namespace Hand.Fendevio.MynumberAdminTool
                                                     }
                                                     catch (Exception)
                                                     {
-                                                        break;
+                                                        //読めない税目フォルダは飛ばし、同じ年度の他の税目を続ける
                                                     }
                                                 }
                                             }
@@ -304,12 +304,11 @@ namespace Hand.Fendevio.MynumberAdminTool
                                     }
                                     catch (UnauthorizedAccessException)
                                     {
-                                        //認証失敗のディレクトリは無視
-                                        continue;
+                                        //認証失敗のディレクトリは無視（読んだ分はコミットする）
                                     }
                                     catch (Exception)
                                     {
-                                        break;
+                                        //読めないフォルダは飛ばし、読んだ分をコミットして次の作業者へ
                                     }
                                 }
                                 tran.Commit();
@@ -342,6 +341,7 @@ namespace Hand.Fendevio.MynumberAdminTool
                     }
                     catch
                     {
+                        throw;
                     }
                     finally
                     {
@@ -543,7 +543,7 @@ namespace Hand.Fendevio.MynumberAdminTool
                                 {
                                     foreach (string item in DBValues_)
                                     {
-                                        Colum = reader[item].ToString();
+                                        Colum = reader[item].ToString().Replace("\"", "\"\"");
 
                                         s.Append("\"");
                                         s.Append(Colum);
@@ -647,7 +647,7 @@ namespace Hand.Fendevio.MynumberAdminTool
             }
             catch
             {
-                throw;
+                //読めないログファイルは飛ばし、残りのファイルを続ける
             }
         }
 
@@ -922,7 +922,7 @@ namespace Hand.Fendevio.MynumberAdminTool
         }
         private static string GetTempFileName()
         {
-            return string.Format("temp_{0}.db", DateTime.Now.ToString("yyyyMMddHHmmss"));
+            return string.Format("temp_{0}.db", DateTime.Now.ToString("yyyyMMddHHmmssfff"));
         }
         private static bool IsZeimokuDir(string dirName_)
         {

@@ -282,16 +282,17 @@ namespace Hand.Fendevio.MynumberAdminTool {
 				System.Drawing.Graphics g;
 				g = System.Drawing.Graphics.FromHwnd(this.Handle);
 				float dpi = g.DpiX;
+				g.Dispose();
 
 				bool resolutionCheck = false;
 
 				switch ((int)dpi) {
 					case 96:
-						// Example at 96 DPI: 1024×700 warns because the height is below 768.
-						resolutionCheck = (primaryScreen.Width < 1024 | primaryScreen.Height < 768);
+						// Example at 96 DPI: 1000×590 warns because the height is below 600.
+						resolutionCheck = (primaryScreen.Width < 800 | primaryScreen.Height < 600);
 						break;
 					case 120:
-						resolutionCheck = (primaryScreen.Width < 1280 | primaryScreen.Height < 960);
+						resolutionCheck = (primaryScreen.Width < 1024 | primaryScreen.Height < 768);
 						break;
 					default:
 						resolutionCheck = true;
@@ -323,8 +324,6 @@ namespace Hand.Fendevio.MynumberAdminTool {
 						return false;
 					}
 				}
-
-				g.Dispose();
 			} catch (Exception) {
 			}
 			return true;
@@ -567,6 +566,7 @@ namespace Hand.Fendevio.MynumberAdminTool {
 				} catch (Exception) {
 					messageManager1.MessageShow("N28");
 					this.Close();
+					return;
 				}
 				//バージョンアップファイルがある場合はアップをかける
 				if (updateFile != "" && File.Exists(myPath)) {
@@ -1461,8 +1461,8 @@ namespace Hand.Fendevio.MynumberAdminTool {
 			this.messageSetting3.CheckBoxText = "";
 			this.messageSetting3.IconType = Hand.Fendevio.FendevioCommon2.MessageIconType.Warning;
 			this.messageSetting3.ID = "N02";
-			this.messageSetting3.MessageDetail = "魔法陣の推奨仕様は以下の通りです。\r\n\r\n・96DPI(<0>)の場合、1024×768以上\r\n・120DPI(<1>)の場" +
-    "合、1280×960以上\r\n\r\nこの範囲外の設定では画面表示がおかしくなったり、ボタンがモニターからはみ出して押せなかったり" +
+			this.messageSetting3.MessageDetail = "魔法陣の推奨仕様は以下の通りです。\r\n\r\n・96DPI(<0>)の場合、800×600以上\r\n・120DPI(<1>)の場" +
+    "合、1024×768以上\r\n\r\nこの範囲外の設定では画面表示がおかしくなったり、ボタンがモニターからはみ出して押せなかったり" +
     "する可能性もあります。\r\nできるだけ推奨設定の範囲内に設定を変更して下さい。";
 			this.messageSetting3.MessageMain = "現在の画面の解像度、フォントサイズ(DPI)の設定は魔法陣の推奨するものではありません\r\nこのまま起動しますか" +
     "？";

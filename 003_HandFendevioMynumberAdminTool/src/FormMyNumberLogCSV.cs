@@ -226,7 +226,10 @@ namespace Hand.Fendevio.MynumberAdminTool
 
                 this.ConfigManager.Save();
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageMan.MessageShow("N00", "設定を保存できませんでした。", ex.Message);
+            }
         }
 
         /// <summary>

@@ -143,7 +143,7 @@ namespace Hand.Fendevio.MynumberAdminTool
                 this.SuspendLayout();
                 try
                 {
-                    var dpix = System.Drawing.Graphics.FromHwnd( Handle ).DpiX;
+                    var dpix = Utility.GetDpiX( Handle );
                     // The combo width is stored in 96-DPI units, so it is scaled to the screen's
                     // DPI; for example 150 at 144 DPI becomes 225.
                     this.ultraToolbarsManager1.Tools["フィルタ選択"].SharedProps.Width = (int)(this.ultraToolbarsManager1.Tools["フィルタ選択"].SharedProps.Width * dpix / 96);
@@ -415,6 +415,7 @@ namespace Hand.Fendevio.MynumberAdminTool
                         selectindex = i;
                     }
                 }
+                g.Dispose();
 
                 combo.SelectedIndex = selectindex;
                 combo.ValueList.DropDownListWidth = w + 5 + SystemInformation.VerticalScrollBarWidth;
@@ -547,8 +548,9 @@ namespace Hand.Fendevio.MynumberAdminTool
                     }
                 }
             }
-            catch
+            catch ( Exception ex )
             {
+                this.MessageMan.MessageShow( "N00", "データを開けませんでした。", ex.Message );
             }
             finally
             {
@@ -910,7 +912,8 @@ namespace Hand.Fendevio.MynumberAdminTool
                     // having no date.
                     if ( !String.IsNullOrEmpty( row.GetCellValue( "DeleteYotei" ).ToString() ) ) //空はバグになるので対策
                     {
-                        f = DateTime.Parse( ( row.GetCellValue( "DeleteYotei" ) ).ToString() );
+                        // A date that cannot be read is treated like a blank one.
+                        DateTime.TryParse( ( row.GetCellValue( "DeleteYotei" ) ).ToString(), out f );
                     }
                     // A row stays visible when the box is unchecked; when checked, it is hidden if
                     // its deletion date is still in the future or blank, so only rows whose date

@@ -47,6 +47,8 @@ namespace Hand.Fendevio.MynumberAdminTool {
                             if (e.Shift) {
                                 if (userControlDataListDetailBase1.checkBox1.Visible) {
                                     c = userControlDataListDetailBase1.checkBox1;
+                                } else if (userControlDataListDetailBase1.cmbForm.Visible) {
+                                    c = userControlDataListDetailBase1.cmbForm;
                                 } else {
                                     c = this.buttonHelp;
                                 }
@@ -74,8 +76,10 @@ namespace Hand.Fendevio.MynumberAdminTool {
                         case "cmbForm":
                             if (e.Shift) {
                                 c = this.buttonHelp;
-                            } else {
+                            } else if (userControlDataListDetailBase1.checkBox1.Visible) {
                                 c = userControlDataListDetailBase1.checkBox1;
+                            } else {
+                                c = userControlDataListDetailBase1.ultraGridDataList;
                             }
                             break;
                         case "buttonPassword":

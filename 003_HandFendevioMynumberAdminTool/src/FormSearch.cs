@@ -199,13 +199,6 @@ namespace Hand.Fendevio.MynumberAdminTool
         /// <param name="e">イベント データを保持しているオブジェクト</param>
         void FormSearch_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Closing is blocked while a rejected caption edit is pending, so a duplicate or empty
-            // name is never saved.
-            if (this.isFolderNameCheck)
-            {
-                e.Cancel = true;
-            }
-
             // Ends any open caption edit before the form closes.
             if (this.ListView_FilterItem.SelectedItems.Count > 0)
             {
@@ -213,6 +206,13 @@ namespace Hand.Fendevio.MynumberAdminTool
                 {
                     this.ListView_FilterItem.SelectedItems[0].EndEdit(false);
                 }
+            }
+
+            // Closing is blocked while a rejected caption edit is pending, so a duplicate or empty
+            // name is never saved. It is checked after the edit above has ended.
+            if (this.isFolderNameCheck)
+            {
+                e.Cancel = true;
             }
         }
 
@@ -226,9 +226,9 @@ namespace Hand.Fendevio.MynumberAdminTool
                 // フィルタ情報を保存
                 this.userfilter.Save();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                
+                MessageMan.MessageShow("N00", "フィルタを保存できませんでした。", ex.Message);
             }
         }
 
@@ -254,8 +254,11 @@ namespace Hand.Fendevio.MynumberAdminTool
                 // with OK.
                 this.userfilter.Select(this.currentFilterItem);
             }
-            catch
+            catch (Exception ex)
             {
+                // The dialog stays open, so the changes are not taken as saved.
+                MessageMan.MessageShow("N00", "フィルタを保存できませんでした。", ex.Message);
+                this.DialogResult = DialogResult.None;
             }
         }
 

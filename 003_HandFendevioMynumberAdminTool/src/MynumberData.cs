@@ -104,12 +104,12 @@ namespace Hand.Fendevio.MynumberAdminTool
                         // child's value. A tag that repeats, or that clashes with a file-detail
                         // key such as FileName, makes Add throw, and the whole header read fails.
                         itNode = itXmlDocument.DocumentElement.FirstChild;
-                        do {
+                        while (itNode != null) {
                             if (itNode.HasChildNodes) {
                                 itItems.Add(itNode.Name, this.Tagvalues(itNode.Name, itNode.FirstChild.Value));
                             }
                             itNode = itNode.NextSibling;
-                        } while (itNode != null);
+                        }
 
                         if (!itItems.ContainsKey("X_NOZEISHANM")) {
                             itItems.Add("X_NOZEISHANM", "");

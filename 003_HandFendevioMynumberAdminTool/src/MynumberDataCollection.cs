@@ -232,12 +232,9 @@ namespace Hand.Fendevio.MynumberAdminTool {
                     list.AddRange(Directory.GetFiles(CurrentDirectory, "*" + FileExtension, so));
                 }
 
-                if (selectDatas == null) {
-                    selectDatas = new List<string>();
-                }
-                // The selection list is reused and refilled with every matching path, replacing
-                // any earlier SelectDatas value.
-                selectDatas.Clear();
+                // A new selection list is filled with every matching path, replacing any earlier
+                // SelectDatas value and leaving a list handed in by a caller untouched.
+                selectDatas = new List<string>();
                 foreach (string s in list) {
                     selectDatas.Add(s);
                 }

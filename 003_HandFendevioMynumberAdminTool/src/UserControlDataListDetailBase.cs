@@ -274,7 +274,8 @@ namespace Hand.Fendevio.MynumberAdminTool
                     var deleteDate = DateTime.MinValue;
                     if ( !String.IsNullOrEmpty( row.GetCellValue( "DeleteDate" ).ToString() ) )
                     {
-                        deleteDate = DateTime.Parse( row.GetCellValue( "DeleteDate" ).ToString() );
+                        // A date that cannot be read is treated like a blank one.
+                        DateTime.TryParse( row.GetCellValue( "DeleteDate" ).ToString(), out deleteDate );
                     }
                     row.Hidden = this.checkBox1.Checked && ( deleteLimit.CompareTo( deleteDate ) < 0 || deleteDate == DateTime.MinValue );
                     if ( hasCheck )

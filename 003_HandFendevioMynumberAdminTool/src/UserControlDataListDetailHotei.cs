@@ -67,16 +67,17 @@ namespace Hand.Fendevio.MynumberAdminTool
                 // Formatting and re-parsing drops the time of day, so leaving dates are compared
                 // by calendar date only.
                 DateTime deleteLImit = DateTime.Parse(DateTime.Now.ToString("yyyy年MM月dd日"));
-                // The selected form name is used as a pattern, so picking "X" also matches the
-                // dependent rows labelled "X－扶養親族".
-                Regex re = new Regex(cmbForm.Text);
+                // Picking "X" matches the rows of form "X" and its dependent rows labelled
+                // "X－扶養親族", and no other form whose name merely contains "X".
+                Regex re = new Regex("^" + Regex.Escape(cmbForm.Text) + "(－扶養親族)?$");
 
                 foreach (UltraGridRow row in ultraGridDataList.Rows)
                 {
                     DateTime deleteDate = DateTime.MinValue;
                     if (!String.IsNullOrEmpty((row.GetCellValue("DeleteDate")).ToString()))
                     {
-                        deleteDate = DateTime.Parse(row.GetCellValue("DeleteDate").ToString());
+                        // A date that cannot be read is treated like a blank one.
+                        DateTime.TryParse(row.GetCellValue("DeleteDate").ToString(), out deleteDate);
                     }
                     // With the leaving-date box ticked, a row stays visible only if its DeleteDate
                     // is today or earlier. Rows with no DeleteDate are hidden too, since they keep
@@ -195,9 +196,8 @@ namespace Hand.Fendevio.MynumberAdminTool
 
             bool check = (bool)row_.Cells["Check"].Value;
 
-            // Only rows after the parent are scanned, so dependents must be listed below their
-            // supporter.
-            for (int i = row_.Index + 1; i < this.ultraGridDataList.Rows.Count; i++)
+            // Every row is scanned, so dependents follow their supporter in any sort order.
+            for (int i = 0; i < this.ultraGridDataList.Rows.Count; i++)
             {
                 UltraGridRow row = ultraGridDataList.Rows[i];
                 // A dependent is linked either by ParentKey or by ParentKeyInvalid, so both kinds

@@ -101,8 +101,9 @@ namespace Hand.Fendevio.MynumberAdminTool
             {
 
                 // BeginUpdate is only called when not already updating, so a caller's outer update
-                // block is not nested.
-                if (!ultraTree1.IsUpdating)
+                // block is not nested, and only an update begun here is ended here.
+                bool beginUpdate = !ultraTree1.IsUpdating;
+                if (beginUpdate)
                 {
                     // BeginUpdateで制御を開始する
                     ultraTree1.BeginUpdate();
@@ -139,9 +140,7 @@ namespace Hand.Fendevio.MynumberAdminTool
                 }
                 finally
                 {
-                    // Ends the update even when the caller had already begun one, since only
-                    // IsUpdating is checked.
-                    if(ultraTree1.IsUpdating)
+                    if(beginUpdate)
                     {
                         ultraTree1.EndUpdate();
                     }

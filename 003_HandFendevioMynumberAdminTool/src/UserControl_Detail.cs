@@ -39,8 +39,12 @@ namespace Hand.Fendevio.MynumberAdminTool
             this.tableLayoutPanel1.SuspendLayout();
             try
             {
-                // The controls are cleared and RowCount is reset to zero, so that rows from a
+                // The controls are disposed and cleared and RowCount is reset to zero, so that rows from a
                 // previously shown entry do not remain below the new ones.
+                for (int i = this.tableLayoutPanel1.Controls.Count - 1; i >= 0; i--)
+                {
+                    this.tableLayoutPanel1.Controls[i].Dispose();
+                }
                 this.tableLayoutPanel1.Controls.Clear();
                 tableLayoutPanel1.RowCount = 0;
                 foreach (FendevioMyNumberLogSearch.clsLayOut m in LayOutListSetting(Ug_))

@@ -444,7 +444,7 @@ namespace Hand.Fendevio.MynumberAdminTool
                 // 96 DPI is the 100% baseline. At 144 DPI the factor is 1.5, so 1000x700 becomes
                 // 1500x1050. At exactly 96 the size is returned untouched. Results are truncated
                 // to int.
-                float fdpix = Graphics.FromHwnd(form_.Handle).DpiX; //現DPIX
+                float fdpix = GetDpiX(form_.Handle); //現DPIX
                 if (fdpix != 96f)
                 {
                     WindowSize.Height = (int)((fdpix / 96f) * size_.Height);
@@ -461,7 +461,7 @@ namespace Hand.Fendevio.MynumberAdminTool
         {
             try
             {
-                float fdpix = Graphics.FromHwnd(form_.Handle).DpiX; //現DPIX
+                float fdpix = GetDpiX(form_.Handle); //現DPIX
                 if (fdpix != 96f)
                 {
                     form_.Height = (int)((fdpix / 96f) * size_.Height);
@@ -483,8 +483,8 @@ namespace Hand.Fendevio.MynumberAdminTool
         {
             // Unlike the other DPI helpers, this one has no try block and no 96 check, so it
             // always sets the size and lets exceptions through.
-            form_.Height = (int)((Graphics.FromHwnd(form_.Handle).DpiX / 96f) * 700);
-            form_.Width = (int)((Graphics.FromHwnd(form_.Handle).DpiX / 96f) * 1000);
+            form_.Height = (int)((GetDpiX(form_.Handle) / 96f) * 700);
+            form_.Width = (int)((GetDpiX(form_.Handle) / 96f) * 1000);
         }
         /// <summary>DPIの倍率に合わせて、フォームの最小サイズを画面の大きさ対応修正をする</summary>
         /// <param name="form_">コントロール</param>
@@ -492,7 +492,7 @@ namespace Hand.Fendevio.MynumberAdminTool
         {
             try
             {
-                float fdpix = Graphics.FromHwnd(form_.Handle).DpiX; //現DPIX
+                float fdpix = GetDpiX(form_.Handle); //現DPIX
                 if (fdpix != 96f)
                 {
                     // 630x469 is the base minimum size at 96 DPI. At 96 DPI, MinimumSize is left
@@ -509,13 +509,23 @@ namespace Hand.Fendevio.MynumberAdminTool
         {
             try
             {
-                float fdpix = Graphics.FromHwnd(form_.Handle).DpiX; //現DPIX
+                float fdpix = GetDpiX(form_.Handle); //現DPIX
                 if (fdpix != 96f)
                 {
                     form_.MinimumSize = new Size((int)((fdpix / 96f) * size_.Width), (int)((fdpix / 96f) * size_.Height));
                 }
             }
             catch { }
+        }
+
+        /// <summary>ウィンドウの現在のDPIXを返す（Graphicsはすぐに破棄する）</summary>
+        /// <param name="ptr_">ハンドル</param>
+        public static float GetDpiX(IntPtr ptr_)
+        {
+            using (Graphics g = Graphics.FromHwnd(ptr_))
+            {
+                return g.DpiX;
+            }
         }
 
         /// <summary>DPIの倍率に合わせて、入力した値を返す</summary>
@@ -527,7 +537,7 @@ namespace Hand.Fendevio.MynumberAdminTool
             int retns = value_;
             try
             {
-                float fdpix = Graphics.FromHwnd(ptr_).DpiX; //現DPIX
+                float fdpix = GetDpiX(ptr_); //現DPIX
                 if (fdpix != 96f)
                 {
                     // For example, 20 at 120 DPI gives (int)(1.25*20) = 25.

@@ -54,7 +54,7 @@ namespace AfterInstSetACL.Tests
             Assert.False(File.Exists(Path.Combine(windir, "Temp", "fendevio.tmp")));
         }
 
-        // J2: 002 makes the dotNET20 build the active SQLite.Interop.dll; a folder without it keeps its own.
+        // J2: 002 makes the dotNET20 build the active SQLite.Interop.dll and keeps the old one as dotNET40; a folder without it keeps its own.
         [Fact]
         public void AfterInstSetACLSQLite_ActivatesDotNet20Interop()
         {
@@ -71,6 +71,8 @@ namespace AfterInstSetACL.Tests
 
             Assert.Equal("net20-x86", File.ReadAllText(Path.Combine(dir, "x86", "SQLite.Interop.dll")));
             Assert.False(File.Exists(Path.Combine(dir, "x86", "dotNET20_SQLite.Interop.dll")));
+            // the library it replaced is kept under the other variant's name
+            Assert.Equal("old-x86", File.ReadAllText(Path.Combine(dir, "x86", "dotNET40_SQLite.Interop.dll")));
             Assert.Equal("old-x64", File.ReadAllText(Path.Combine(dir, "x64", "SQLite.Interop.dll")));
         }
     }

@@ -325,6 +325,9 @@ namespace MynumberMgmtTool.Tests
                     if (f is FormDeleteDetail)
                     {
                         UltraGrid grid = TestEnv.Find<UltraGrid>(f, "ultraGridDataList");
+                        // sorted by form (descending), the dependant stands above the employee and still follows the tick
+                        ((DataGridView)grid).Sort(((DataGridView)grid).Columns["Tyohyo"], System.ComponentModel.ListSortDirection.Descending);
+                        Assert.True(Row(grid, "Shimei", "山田花子").Index < Row(grid, "Shimei", "山田太郎").Index);
                         Row(grid, "Shimei", "山田太郎").Cells["Check"].Value = true;
                         Assert.True((bool)Row(grid, "Shimei", "山田花子").Cells["Check"].Value);
                         TestEnv.Click(TestEnv.Find<Control>(f, "buttonDelete"));

@@ -148,13 +148,14 @@ namespace MynumberMgmtTool.Tests
                     {
                         var title = TestEnv.Find<Control>(list, "ultraLabelSettingTitle");
                         list.FormClosing += (s, e) => titles.Add("closing");
+                        Grid(list).Rows[1].Activated = true;                          // 2行目を選んで詳細
                         TestEnv.Click(TestEnv.Find<Control>(list, "btnDetail"));
-                        titles.Add(title.Text + ":" + TestEnv.AllText(TestEnv.Find<Control>(list, "panel2")).Contains("山田商事0"));
-                        TestEnv.Click(TestEnv.Find<Control>(list, "buttonBack"));     // 次のログ
                         titles.Add(title.Text + ":" + TestEnv.AllText(TestEnv.Find<Control>(list, "panel2")).Contains("山田商事1"));
                         backEnabledAtLast = TestEnv.Find<Control>(list, "buttonBack").Enabled;
                         TestEnv.Click(TestEnv.Find<Control>(list, "buttonBefore"));   // 前のログ
                         titles.Add(title.Text + ":" + TestEnv.AllText(TestEnv.Find<Control>(list, "panel2")).Contains("山田商事0"));
+                        TestEnv.Click(TestEnv.Find<Control>(list, "buttonBack"));     // 次のログ
+                        titles.Add(title.Text + ":" + TestEnv.AllText(TestEnv.Find<Control>(list, "panel2")).Contains("山田商事1"));
                         TestEnv.Click(TestEnv.Find<Control>(list, "buttonCancel"));   // 戻る（一覧へ、画面は閉じない）
                         // 画面のメッセージループに戻ってから続ける（閉じていればここは動かない）
                         Later(list, () =>
@@ -174,6 +175,65 @@ namespace MynumberMgmtTool.Tests
                 Assert.Equal(new[] { "ログ詳細:True", "ログ詳細:True", "ログ詳細:True", "マイナンバーログ一覧", "closing" }, titles);
                 Assert.False(backEnabledAtLast);
                 Assert.True(File.Exists(gridSetting));
+            }
+        }
+
+        // An empty log folder finds nothing (N83); a log folder gone at the time of the search is reported as an error.
+        [Fact]
+        public void J14_EmptyLogFolderN83_MissingLogFolderError()
+        {
+            using (var env = new TestEnv())
+            using (var own = new Folders(env))
+            {
+                bool remove = false;
+                using (var ans = new ModalAnswerer(SearchFlow(s => { if (remove) Directory.Delete(own.Log, true); }, list => true, f =>
+                {
+                    if (!Message(f, "検索に失敗しました", "OK")) return false;
+                    Directory.CreateDirectory(own.Log);
+                    Form search = Application.OpenForms.OfType<FormMyNumberLogSearch>().First();
+                    Later(search, () => search.Close());
+                    return true;
+                })))
+                {
+                    FormMenu menu = TestEnv.StartMenu();
+                    TestEnv.Click(TestEnv.Find<Control>(menu, "btnlog"));
+                    Assert.Contains(ans.Seen, t => t.Contains("見つかりませんでした"));
+                    Assert.DoesNotContain(ans.Seen, t => t.Contains("検索に失敗しました"));
+                    remove = true;
+                    TestEnv.Click(TestEnv.Find<Control>(menu, "btnlog"));
+                    Assert.Contains(ans.Seen, t => t.Contains("検索に失敗しました"));
+                    menu.Close();
+                }
+            }
+        }
+
+        // A log file that can't be read is passed over: the other files and tax folders of that year are still searched.
+        [Fact]
+        public void J14_UnreadableLogFile_OtherLogsStillFound()
+        {
+            using (var env = new TestEnv())
+            using (var own = new Folders(env))
+            {
+                int rows = -1;
+                using (var ans = new ModalAnswerer(SearchFlow(null, list => { rows = Grid(list).Rows.Count; return true; })))
+                {
+                    FormMenu menu = TestEnv.StartMenu();
+                    WriteOpenLogs(2, "山田商事");
+                    string kanri = Path.GetDirectoryName(Directory.GetFiles(own.Log, "*.mlog", SearchOption.AllDirectories)[0]);
+                    string hotei = Path.Combine(Path.GetDirectoryName(kanri), "Hotei");
+                    Directory.CreateDirectory(hotei);
+                    string broken = null;
+                    foreach (string log in Directory.GetFiles(kanri, "*.mlog"))
+                    {
+                        File.Copy(log, Path.Combine(hotei, Path.GetFileName(log)));
+                        broken = Path.GetFileName(log).Substring(0, 6) + "998.mlog";
+                    }
+                    File.WriteAllText(Path.Combine(kanri, broken), "broken");
+                    File.WriteAllText(Path.Combine(hotei, broken), "broken");
+                    TestEnv.Click(TestEnv.Find<Control>(menu, "btnlog"));
+                    menu.Close();
+                }
+                Assert.Equal(4, rows);
             }
         }
 
