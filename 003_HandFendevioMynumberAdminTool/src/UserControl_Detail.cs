@@ -39,8 +39,8 @@ namespace Hand.Fendevio.MynumberAdminTool
             this.tableLayoutPanel1.SuspendLayout();
             try
             {
-                // The controls are disposed and cleared and RowCount is reset to zero, so that rows from a
-                // previously shown entry do not remain below the new ones.
+                // The controls are disposed and cleared and RowCount is reset to zero, so that rows
+                // from a previously shown entry neither remain below the new ones nor pile up.
                 for (int i = this.tableLayoutPanel1.Controls.Count - 1; i >= 0; i--)
                 {
                     this.tableLayoutPanel1.Controls[i].Dispose();
